@@ -113,7 +113,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
 
         private void DeviceWatcher_EnumerationCompleted(DeviceWatcher sender, object args)
         {
-            _bluetoothService.BoundedDeviceListState = ServiceBoundedDeviceListState.Available;
+            _bluetoothService.BoundedDeviceListState = ServiceBoundedDeviceListState.Loaded;
         }
 
         /// <summary>

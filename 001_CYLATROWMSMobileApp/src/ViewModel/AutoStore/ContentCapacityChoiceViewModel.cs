@@ -156,7 +156,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.AutoStore
                 return;
             }
 
-            this.TextBroadcastService.Broadcast(TextBroadcastType.ERROR, this.LocalizationProvider.Localize("AutoStore_ContentCapacityChoice_ContentCapacityScanError", this.Input), null);
+            this.TextBroadcastService.Broadcast(TextBroadcastType.Error, this.LocalizationProvider.Localize("AutoStore_ContentCapacityChoice_ContentCapacityScanError", this.Input), null);
             this.Input = string.Empty;
         }
 
