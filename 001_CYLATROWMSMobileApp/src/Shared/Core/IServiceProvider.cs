@@ -8,5 +8,10 @@ namespace CYLATRO.MobileApp.Shared.Core
         T GetInstance<T>();
 
         T GetInstanceOrNull<T>() where T : class;
+
+        /// <summary>
+        /// Builds a new instance; the arguments fill the constructor parameters of their type.
+        /// </summary>
+        T Create<T>(params object[] args);
     }
 }

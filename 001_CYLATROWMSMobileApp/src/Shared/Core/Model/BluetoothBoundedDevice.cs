@@ -74,6 +74,14 @@ namespace CYLATRO.MobileApp.Shared.Core.Model
 
         public abstract void Disconnect();
 
+        /// <summary>
+        /// A scanner ends each scan with a carriage return or a line feed.
+        /// </summary>
+        protected bool StringEndsWithFinalizationCharacter(string input)
+        {
+            return input != null && (input.EndsWith("\r") || input.EndsWith("\n"));
+        }
+
         protected void CancelAndCreateToken()
         {
             CancellationToken?.Cancel();

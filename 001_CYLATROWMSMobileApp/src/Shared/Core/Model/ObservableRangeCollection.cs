@@ -26,9 +26,15 @@ namespace CYLATRO.MobileApp.Shared.Core.Model
             RaiseReset();
         }
 
-        public void ReplaceRange(IEnumerable<T> items)
+        /// <summary>
+        /// Replaces the items; with clear false the new items are added to the old ones.
+        /// </summary>
+        public void ReplaceRange(IEnumerable<T> items, bool clear = true)
         {
-            Items.Clear();
+            if (clear)
+            {
+                Items.Clear();
+            }
             AddRange(items);
         }
 

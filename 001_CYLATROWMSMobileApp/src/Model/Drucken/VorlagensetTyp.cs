@@ -1,0 +1,8 @@
+namespace CYLATRO.WMS.MobileApp.Model.Drucken
+{
+    public enum VorlagensetTyp
+    {
+        LagerplatzEtikett,
+        ArtikelEtikett
+    }
+}
