@@ -86,9 +86,17 @@ namespace CYLATRO.WMS.MobileApp.Service
     /// </summary>
     public interface IArtikelAufPlatzMitMhdChargenServiceListRequest<T> : IServiceRequest
     {
-        List<T> Result { get; }
+        Task<List<T>> LoadAsync(CancellationToken cancellationToken);
+    }
 
-        void Refresh();
+    /// <summary>
+    /// The server's print templates and print jobs.
+    /// </summary>
+    public interface IDruckService
+    {
+        Task<List<Model.Drucken.DruckVorlage>> GetVorlagenAsync(CancellationToken cancellationToken, IEnumerable<Model.Drucken.VorlagensetTyp> typen);
+
+        Task DruckenAsync(CancellationToken cancellationToken, Model.Drucken.DruckVorlage vorlage, KeyObject objekt);
     }
 
     public static class CompressService

@@ -5,4 +5,11 @@ namespace CYLATRO.WMS.MobileApp.Model.Drucken
         LagerplatzEtikett,
         ArtikelEtikett
     }
+
+    public class DruckVorlage : KeyObject
+    {
+        public string Name { get; set; }
+
+        public VorlagensetTyp Typ { get; set; }
+    }
 }

@@ -8,7 +8,7 @@ namespace CYLATRO.MobileApp.Shared.Core.ViewModel.Base
 
     public interface IBaseViewModelParams
     {
-        IServiceProvider ServiceProvider { get; }
+        CYLATRO.MobileApp.Shared.Core.IServiceProvider ServiceProvider { get; }
 
         ILocalizationProvider LocalizationProvider { get; }
 
@@ -39,7 +39,7 @@ namespace CYLATRO.MobileApp.Shared.Core.ViewModel.Base
 
         public ITextBroadcastService TextBroadcastService { get; }
 
-        protected IServiceProvider ServiceProvider { get; }
+        protected CYLATRO.MobileApp.Shared.Core.IServiceProvider ServiceProvider { get; }
 
         public T CreateViewModel<T>(params object[] args)
         {
