@@ -89,6 +89,14 @@ namespace CYLATRO.WMS.MobileApp.Core
         void ClosePopup();
     }
 
+    /// <summary>
+    /// Opens the page of a view model (as a popup when it is an IPopupViewModel).
+    /// </summary>
+    public interface IPageNavigationService
+    {
+        T Push<T>(params object[] args);
+    }
+
     public interface IAutoStoreController
     {
         IAutoStoreDomain AutoStoreDomain { get; }

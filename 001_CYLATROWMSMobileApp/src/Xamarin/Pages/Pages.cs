@@ -1,0 +1,171 @@
+namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
+{
+    using CYLATRO.WMS.MobileApp.ViewModel.Base;
+    using CYLATRO.WMS.MobileApp.ViewModel.Settings;
+    using CYLATRO.WMS.MobileApp.ViewModel.Start;
+    using global::Xamarin.Forms;
+
+    /// <summary>
+    /// A page bound to its view model, its views one below the other.
+    /// </summary>
+    public abstract class ViewModelPage : ContentPage
+    {
+        private readonly StackLayout _layout = new StackLayout();
+
+        protected ViewModelPage(PageViewModel viewModel)
+        {
+            BindingContext = viewModel;
+            this.SetBinding(TitleProperty, nameof(PageViewModel.Title));
+            Content = new ScrollView { Content = _layout };
+        }
+
+        protected void AddLabel(string textPath) => Add(Bound(new Label(), Label.TextProperty, textPath));
+
+        protected void AddButton(string textPath, string commandPath)
+        {
+            var button = Bound(new Button(), Button.TextProperty, textPath);
+            button.SetBinding(Button.CommandProperty, commandPath);
+            Add(button);
+        }
+
+        /// <summary>
+        /// A settings entry: a button with the entry's title and, below it, its description.
+        /// </summary>
+        protected void AddEntry(string titlePath, string descriptionPath, string commandPath)
+        {
+            AddButton(titlePath, commandPath);
+            if (descriptionPath != null)
+            {
+                AddLabel(descriptionPath);
+            }
+        }
+
+        protected void AddPicker(string titlePath, string itemsPath, string selectedPath)
+        {
+            var picker = Bound(new Picker(), Picker.TitleProperty, titlePath);
+            picker.SetBinding(Picker.ItemsSourceProperty, itemsPath);
+            picker.SetBinding(Picker.SelectedItemProperty, selectedPath, BindingMode.TwoWay);
+            Add(picker);
+        }
+
+        protected void AddSwitch(string isToggledPath)
+        {
+            Add(Bound(new Switch(), Switch.IsToggledProperty, isToggledPath, BindingMode.TwoWay));
+        }
+
+        protected void AddEntryField(string placeholderPath, string textPath)
+        {
+            var entry = Bound(new Entry(), Entry.PlaceholderProperty, placeholderPath);
+            entry.SetBinding(Entry.TextProperty, textPath, BindingMode.TwoWay);
+            Add(entry);
+        }
+
+        protected void Add(View view) => _layout.Children.Add(view);
+
+        protected static T Bound<T>(T view, BindableProperty property, string path, BindingMode mode = BindingMode.OneWay)
+            where T : BindableObject
+        {
+            view.SetBinding(property, path, mode);
+            return view;
+        }
+    }
+
+    public class StartPage : ViewModelPage
+    {
+        public StartPage(StartViewModel viewModel)
+            : base(viewModel)
+        {
+            AddButton(nameof(StartViewModel.SettingsTitle), nameof(StartViewModel.SettingsCommand));
+        }
+    }
+
+    public class SettingsPage : ViewModelPage
+    {
+        public SettingsPage(SettingsViewModel viewModel)
+            : base(viewModel)
+        {
+            AddLabel(nameof(SettingsViewModel.SettingsGroupTitle));
+            AddEntry(nameof(SettingsViewModel.ServerTitle), nameof(SettingsViewModel.ServerDescription), nameof(SettingsViewModel.ServerCommand));
+            AddEntry(nameof(SettingsViewModel.BluetoothTitle), nameof(SettingsViewModel.BluetoothDescription), nameof(SettingsViewModel.BluetoothCommand));
+            AddEntry(nameof(SettingsViewModel.SoundsTitle), nameof(SettingsViewModel.SoundsDescription), nameof(SettingsViewModel.SoundsCommand));
+            AddEntry(nameof(SettingsViewModel.InputTitle), nameof(SettingsViewModel.InputDescription), nameof(SettingsViewModel.InputCommand));
+            AddEntry(nameof(SettingsViewModel.ViewTitle), nameof(SettingsViewModel.ViewDescription), nameof(SettingsViewModel.ViewCommand));
+            AddEntry(nameof(SettingsViewModel.DashboardTitle), nameof(SettingsViewModel.DashboardDescription), nameof(SettingsViewModel.DashboardCommand));
+            AddEntry(nameof(SettingsViewModel.TransferTitle), nameof(SettingsViewModel.TransferDescription), nameof(SettingsViewModel.TransferCommand));
+            AddLabel(nameof(SettingsViewModel.DiagnosticsGroupTitle));
+            AddEntry(nameof(SettingsViewModel.FeedbackTitle), nameof(SettingsViewModel.FeedbackDescription), nameof(SettingsViewModel.FeedbackCommand));
+            AddEntry(nameof(SettingsViewModel.LogTitle), nameof(SettingsViewModel.LogDescription), nameof(SettingsViewModel.LogCommand));
+            AddPicker(nameof(SettingsViewModel.BugReportSendModeTitle), nameof(SettingsViewModel.BugReportSendModes), nameof(SettingsViewModel.SelectedBugReportSendMode));
+            AddLabel(nameof(SettingsViewModel.BugReportSendModeDescription));
+            AddEntry(nameof(SettingsViewModel.VersionTitle), nameof(SettingsViewModel.VersionValue), nameof(SettingsViewModel.VersionCommand));
+            AddEntry(nameof(SettingsViewModel.DeviceIdTitle), nameof(SettingsViewModel.DeviceIdDescription), nameof(SettingsViewModel.DeviceIdCommand));
+            AddLabel(nameof(SettingsViewModel.LegalGroupTitle));
+            AddEntry(nameof(SettingsViewModel.PrivacyNoticeTitle), nameof(SettingsViewModel.PrivacyNoticeDescription), nameof(SettingsViewModel.OpenPrivacyNoticeCommand));
+            AddEntry(nameof(SettingsViewModel.ThirdPartyLicensesTitle), nameof(SettingsViewModel.ThirdPartyLicensesDescription), nameof(SettingsViewModel.ThirdPartyLicensesCommand));
+        }
+    }
+
+    public class MobileServerListPage : ViewModelPage
+    {
+        public MobileServerListPage(MobileServerListViewModel viewModel)
+            : base(viewModel)
+        {
+            var list = new ListView
+            {
+                ItemTemplate = new DataTemplate(() =>
+                {
+                    var cell = new TextCell();
+                    cell.SetBinding(TextCell.TextProperty, nameof(MobileServerViewModel.Title));
+                    cell.SetBinding(TextCell.DetailProperty, nameof(MobileServerViewModel.Details));
+                    var delete = new MenuItem { Command = viewModel.DeleteCommand, Text = viewModel.DeleteTitle };
+                    delete.SetBinding(MenuItem.CommandParameterProperty, ".");
+                    cell.ContextActions.Add(delete);
+                    return cell;
+                })
+            };
+            list.SetBinding(ListView.ItemsSourceProperty, nameof(MobileServerListViewModel.MobileServers));
+            list.SetBinding(ListView.SelectedItemProperty, nameof(MobileServerListViewModel.SelectedMobileServerInList), BindingMode.TwoWay);
+            Add(list);
+            AddButton(nameof(MobileServerListViewModel.AddButtonText), nameof(MobileServerListViewModel.AddCommand));
+            AddLabel(nameof(MobileServerListViewModel.ConnectionTimeoutTitle));
+            AddLabel(nameof(MobileServerListViewModel.ConnectionTimeoutDescription));
+            var stepper = Bound(new Stepper { Maximum = 600 }, Stepper.ValueProperty, nameof(MobileServerListViewModel.ConnectionTimeoutInSeconds), BindingMode.TwoWay);
+            stepper.SetBinding(Stepper.MinimumProperty, nameof(MobileServerListViewModel.MinConnectionTimeoutInSeconds));
+            Add(stepper);
+            AddLabel(nameof(MobileServerListViewModel.ConnectionTimeoutInSeconds));
+        }
+    }
+
+    public class ViewSettingsPage : ViewModelPage
+    {
+        public ViewSettingsPage(ViewSettingsViewModel viewModel)
+            : base(viewModel)
+        {
+            AddLabel(nameof(ViewSettingsViewModel.NachschubSortTitle));
+            AddPicker(nameof(ViewSettingsViewModel.NachschubSortDescription), nameof(ViewSettingsViewModel.NachschubSortItems), nameof(ViewSettingsViewModel.SelectedNachschubSortItem));
+            AddPicker(nameof(ViewSettingsViewModel.NachschubSortDirectionDescription), nameof(ViewSettingsViewModel.NachschubSortDirectionItems), nameof(ViewSettingsViewModel.SelectedNachschubSortDirectionItem));
+            AddLabel(nameof(ViewSettingsViewModel.PickSortTitle));
+            AddPicker(nameof(ViewSettingsViewModel.PickSortDescription), nameof(ViewSettingsViewModel.PickSortItems), nameof(ViewSettingsViewModel.PickSortItem));
+            AddLabel(nameof(ViewSettingsViewModel.IdentifierHandlingTitle));
+            AddPicker(nameof(ViewSettingsViewModel.IdentifierHandlingDescription), nameof(ViewSettingsViewModel.IdentifierHandlingItems), nameof(ViewSettingsViewModel.SelectedIdentifierHandlingItem));
+            AddLabel(nameof(ViewSettingsViewModel.IdentifierPickTitle));
+            AddLabel(nameof(ViewSettingsViewModel.IdentifierRangeDescription));
+            AddEntryField(nameof(ViewSettingsViewModel.IdentifierPickDescription), nameof(ViewSettingsViewModel.NumberOfIdentifiers));
+            AddLabel(nameof(ViewSettingsViewModel.QuickButtonTitle));
+            AddLabel(nameof(ViewSettingsViewModel.QuickButtonDescription));
+            var quickButtons = new ListView
+            {
+                ItemTemplate = new DataTemplate(() =>
+                {
+                    var cell = new TextCell();
+                    cell.SetBinding(TextCell.TextProperty, nameof(QuickButtonViewModel.Title));
+                    return cell;
+                })
+            };
+            quickButtons.SetBinding(ListView.ItemsSourceProperty, nameof(ViewSettingsViewModel.QuickButtonItems));
+            quickButtons.ItemTapped += (sender, e) => viewModel.EditQuickButtonItem.Execute(e.Item);
+            Add(quickButtons);
+            AddButton(nameof(ViewSettingsViewModel.QuickButtonTitle), nameof(ViewSettingsViewModel.AddQuickButtonCommand));
+        }
+    }
+}
