@@ -84,6 +84,14 @@ namespace CYLATRO.WMS.MobileApp.Core
         void DisplayAlert(string title, string message, string accept, Action acceptAction, string cancel);
     }
 
+    public interface IPromptService
+    {
+        /// <summary>
+        /// Asks for a text; the callback gets it (null when cancelled).
+        /// </summary>
+        void DisplayPrompt(string title, string message, Action<string> callback);
+    }
+
     public interface IPopupNavigationService
     {
         void ClosePopup();

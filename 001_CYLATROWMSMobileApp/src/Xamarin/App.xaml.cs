@@ -47,6 +47,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
             serviceProvider.Register<IPageNavigationService>(() => serviceProvider.GetInstance<NavigationService>());
             serviceProvider.Register<IAlertService>(() => serviceProvider.GetInstance<NavigationService>());
             serviceProvider.Register<IPopupNavigationService>(() => serviceProvider.GetInstance<NavigationService>());
+            serviceProvider.Register<IPromptService>(() => serviceProvider.GetInstance<NavigationService>());
             serviceProvider.Register<ProgressService, ProgressService>();
             serviceProvider.Register<ExceptionHandler, ExceptionHandler>();
             serviceProvider.Register<UserStateViewModel, UserStateViewModel>();
@@ -65,6 +66,11 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
             serviceProvider.Register<IBluetoothService, Service.BluetoothService>();
 
             serviceProvider.Register<ISettingsDomain, SettingsDomain>();
+            serviceProvider.Register<MobileServerListDomain, MobileServerListDomain>();
+            serviceProvider.Register<IMobileServerListDomain>(() => serviceProvider.GetInstance<MobileServerListDomain>());
+            serviceProvider.Register<ShareService, ShareService>();
+            serviceProvider.Register<IShareService>(() => serviceProvider.GetInstance<ShareService>());
+            serviceProvider.Register<Core.IApplicationController>(() => serviceProvider.GetInstance<ShareService>());
 
             serviceProvider.Register<IBugReportSendModeFormatter, BugReportSendModeFormatter>();
             serviceProvider.Register<INachschubSortierungFormatter, NachschubSortierungFormatter>();

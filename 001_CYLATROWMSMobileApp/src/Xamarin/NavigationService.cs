@@ -13,7 +13,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
     /// Opens the page of each view model in the app's NavigationPage (popups as modal pages), tells
     /// the view models when they show and hide, and shows the alerts.
     /// </summary>
-    public class NavigationService : IPageNavigationService, IPopupNavigationService, IAlertService
+    public class NavigationService : IPageNavigationService, IPopupNavigationService, IAlertService, IPromptService
     {
         private readonly CYLATRO.MobileApp.Shared.Core.IServiceProvider _serviceProvider;
         private NavigationPage _root;
@@ -81,6 +81,12 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
                     acceptAction?.Invoke();
                 }
             });
+        }
+
+        public void DisplayPrompt(string title, string message, Action<string> callback)
+        {
+            var page = CurrentPage;
+            Device.BeginInvokeOnMainThread(async () => callback(await page.DisplayPromptAsync(title, message)));
         }
 
         private static Page CreatePage(object viewModel)
