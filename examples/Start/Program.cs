@@ -1,0 +1,15 @@
+// The start on this machine: does the UWP head's part (registers the platform stand-ins, starts
+// Forms), creates the app and runs it in the console renderer. The folder for settings and log is
+// the first argument or WMS_APP_FOLDER (default: ./wms-app-data).
+using System;
+using System.IO;
+using CYLATRO.MobileApp.Shared.Xamarin;
+using CYLATRO.WMS.MobileApp.Platform;
+using CYLATRO.WMS.MobileApp.Xamarin;
+
+var folder = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("WMS_APP_FOLDER") ?? Path.Combine(Directory.GetCurrentDirectory(), "wms-app-data");
+PlatformServicesRegistration.Register(ServiceProvider.Instance, folder);
+FormsPlatform.Init();
+var app = new App();
+app.SendStart();
+new ConsoleRenderer(app, Console.In, Console.Out).Run();
