@@ -113,6 +113,7 @@ namespace CYLATRO.WMS.MobileApp.Platform
         {
             _elements.Clear();
             var page = CurrentPage;
+            FormsPlatform.Enable(page);
             _output.WriteLine();
             _output.WriteLine($"=== {page?.Title} ===");
             if (page is ContentPage contentPage)

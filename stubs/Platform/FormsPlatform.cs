@@ -26,6 +26,16 @@ namespace CYLATRO.WMS.MobileApp.Platform
         }
 
         /// <summary>
+        /// Marks the page as shown by a platform, as a real renderer does; only then does Forms
+        /// send the page's alerts, prompts and choice lists.
+        /// </summary>
+        public static void Enable(Page page)
+        {
+            typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                ?.SetValue(page, true);
+        }
+
+        /// <summary>
         /// The addresses the app asked to open.
         /// </summary>
         public static List<Uri> OpenedUris { get; } = new List<Uri>();
