@@ -18,7 +18,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Base
 
     /// <summary>
     /// A page with further options: printing a label of the page's current object with a template
-    /// of the page's template types, and the page's own additional commands.
+    /// of the page's template types.
     /// </summary>
     public abstract class AdditionalOptionsPage : PageViewModel
     {
@@ -29,13 +29,10 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Base
             : base(parameters)
         {
             _vorlagensetTypen = vorlagensetTypen ?? new VorlagensetTyp[0];
-            AdditionalCommands = additionalCommands?.ToList() ?? new List<RelayCommand>();
             OpenDruckVorlagenCommand = CreateCommand(() => DruckenAsync().FireAndForget(), () => _vorlagen.Count > 0);
         }
 
         public RelayCommand OpenDruckVorlagenCommand { get; }
-
-        public List<RelayCommand> AdditionalCommands { get; }
 
         protected override void OnAppearing(bool isPushed)
         {
