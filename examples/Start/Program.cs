@@ -1,6 +1,8 @@
 // The start on this machine: does the UWP head's part (registers the platform stand-ins, starts
 // Forms), creates the app and runs it in the console renderer. The folder for settings and log is
-// the first argument or WMS_APP_FOLDER (default: ./wms-app-data).
+// the first argument or WMS_APP_FOLDER (default: ./wms-app-data). The second argument or WMS_SERVER
+// names a server address (the stand-in server: 127.0.0.1:port), handed to the app the way the head
+// hands on a link, so it joins the server list.
 using System;
 using System.IO;
 using CYLATRO.MobileApp.Shared.Xamarin;
@@ -12,4 +14,9 @@ PlatformServicesRegistration.Register(ServiceProvider.Instance, folder);
 FormsPlatform.Init();
 var app = new App();
 app.SendStart();
+var server = args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("WMS_SERVER");
+if (!string.IsNullOrEmpty(server))
+{
+    ServiceProvider.Instance.GetInstance<CYLATRO.WMS.MobileApp.Core.IApplicationController>().HandleOpenUrl(new Uri("wms:?url=" + Uri.EscapeDataString(server)));
+}
 new ConsoleRenderer(app, Console.In, Console.Out).Run();

@@ -1,25 +1,100 @@
 namespace CYLATRO.WMS.MobileApp.ViewModel.Start
 {
+    using System;
+    using System.Threading;
+    using System.Threading.Tasks;
+    using CYLATRO.MobileApp.Shared.Core;
+    using CYLATRO.MobileApp.Shared.Core.Utils;
     using CYLATRO.MobileApp.Shared.Core.ViewModel.Base;
     using CYLATRO.WMS.MobileApp.Core;
+    using CYLATRO.WMS.MobileApp.Data.Providers.Server;
+    using CYLATRO.WMS.MobileApp.Model.Berechtigung;
     using CYLATRO.WMS.MobileApp.ViewModel.Base;
     using CYLATRO.WMS.MobileApp.ViewModel.Settings;
+    using Newtonsoft.Json;
 
     /// <summary>
-    /// The start page: one entry for each screen that no other screen opens.
+    /// The start page: one entry for each screen that no other screen opens, and login and logout
+    /// at the current server.
     /// </summary>
     public class StartViewModel : PageViewModel
     {
-        public StartViewModel(IPageViewModelParams parameters, IPageNavigationService navigationService)
+        private readonly IPromptService _promptService;
+        private readonly IHttpRestClient _restClient;
+
+        public StartViewModel(IPageViewModelParams parameters, IPageNavigationService navigationService, IPromptService promptService,
+            IHttpRestClient restClient)
             : base(parameters)
         {
+            _promptService = promptService;
+            _restClient = restClient;
             Title = LocalizationProvider.Localize("Start_Title");
             SettingsTitle = LocalizationProvider.Localize("Start_Settings");
             SettingsCommand = CreateCommand(() => navigationService.Push<SettingsViewModel>(), "SettingsCommand");
+            LoginTitle = LocalizationProvider.Localize("Start_Login");
+            LoginCommand = CreateCommand(Login, "LoginCommand");
+            LogoutTitle = LocalizationProvider.Localize("Start_Logout");
+            LogoutCommand = CreateCommand(() => LogoutAsync().FireAndForget(), "LogoutCommand");
         }
 
         public string SettingsTitle { get; }
 
         public RelayCommand SettingsCommand { get; }
+
+        public string LoginTitle { get; }
+
+        public RelayCommand LoginCommand { get; }
+
+        public string LogoutTitle { get; }
+
+        public RelayCommand LogoutCommand { get; }
+
+        /// <summary>
+        /// Asks for the user name, then the password, and logs in at the current server.
+        /// </summary>
+        private void Login()
+        {
+            _promptService.DisplayPrompt(LoginTitle, LocalizationProvider.Localize("Start_Login_UserName"), userName =>
+            {
+                if (string.IsNullOrEmpty(userName))
+                {
+                    return;
+                }
+                _promptService.DisplayPrompt(LoginTitle, LocalizationProvider.Localize("Start_Login_Password"), password =>
+                {
+                    if (password != null)
+                    {
+                        LoginAsync(userName, password).FireAndForget();
+                    }
+                });
+            });
+        }
+
+        private async Task LoginAsync(string userName, string password)
+        {
+            try
+            {
+                var sessionInfo = await _restClient.LoginAsync(CancellationToken.None, userName, password);
+                UserStateViewModel.UserState = JsonConvert.DeserializeObject<UserState>(sessionInfo);
+                TextBroadcastService.Broadcast(TextBroadcastType.Success, "Start_Login_Done", UserStateViewModel.UserState.UserName);
+            }
+            catch (Exception exception)
+            {
+                ExceptionHandler.HandleException(exception);
+            }
+        }
+
+        private async Task LogoutAsync()
+        {
+            try
+            {
+                await _restClient.LogoutAsync(CancellationToken.None);
+            }
+            catch (Exception exception)
+            {
+                ExceptionHandler.HandleException(exception);
+            }
+            UserStateViewModel.UserState = new UserState();
+        }
     }
 }

@@ -76,6 +76,8 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
             : base(viewModel)
         {
             AddButton(nameof(StartViewModel.SettingsTitle), nameof(StartViewModel.SettingsCommand));
+            AddButton(nameof(StartViewModel.LoginTitle), nameof(StartViewModel.LoginCommand));
+            AddButton(nameof(StartViewModel.LogoutTitle), nameof(StartViewModel.LogoutCommand));
         }
     }
 

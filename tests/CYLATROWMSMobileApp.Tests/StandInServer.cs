@@ -1,0 +1,78 @@
+namespace CYLATROWMSMobileApp.Tests
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using CYLATRO.MobileApp.Shared.Xamarin;
+    using CYLATRO.WMS.MobileApp.Domain;
+    using CYLATRO.WMS.MobileApp.Platform;
+    using CYLATRO.WMS.MobileApp.ViewModel.Base;
+    using CYLATRO.WMS.MobileApp.ViewModel.Start;
+    using CYLATRO.WMS.MobileServer;
+    using Microsoft.AspNetCore.Builder;
+    using Xamarin.Forms;
+    using Xamarin.Forms.Internals;
+
+    /// <summary>
+    /// The stand-in mobile server (stubs/MobileServer), started once for the test run on a free port.
+    /// </summary>
+    public static class StandInServer
+    {
+        private static readonly Lazy<string> Current = new Lazy<string>(() => Start());
+        private static readonly Lazy<string> Old = new Lazy<string>(() => Start("--old-server"));
+
+        /// <summary>
+        /// The address as a user types it: 127.0.0.1:port.
+        /// </summary>
+        public static string Address => Current.Value;
+
+        public static string OldServerAddress => Old.Value;
+
+        private static string Start(params string[] options)
+        {
+            var app = MobileServerProgram.Build(options.Append("0").ToArray());
+            app.StartAsync().GetAwaiter().GetResult();
+            return new Uri(app.Urls.First()).Authority;
+        }
+
+        /// <summary>
+        /// Starts the app, adds the stand-in server through the server list's domain, selects it and
+        /// logs in through the start page's entry; gives the app's navigation page.
+        /// </summary>
+        public static async Task<NavigationPage> StartAppAndLoginAsync(string userName = "lager", string password = "lager")
+        {
+            var root = (NavigationPage)StartedApp.Create().MainPage;
+            FormsPlatform.Enable(root.CurrentPage);
+            var domain = ServiceProvider.Instance.GetInstance<MobileServerListDomain>();
+            await domain.AddMobileServerAsync(Address);
+            domain.SelectMobileServerInList(domain.SettingsData.MobileServers.Single());
+            var userState = ServiceProvider.Instance.GetInstance<UserStateViewModel>();
+            await AnswerPromptsAsync(() => ((StartViewModel)root.CurrentPage.BindingContext).LoginCommand.Execute(null),
+                () => userState.UserState.UserName != null, userName, password);
+            return root;
+        }
+
+        /// <summary>
+        /// Runs the action, answers its prompts in order and waits until ended() holds (at most 10 s).
+        /// </summary>
+        public static async Task AnswerPromptsAsync(Action action, Func<bool> ended, params string[] answers)
+        {
+            var subscriber = new object();
+            var queue = new Queue<string>(answers);
+            MessagingCenter.Subscribe<Page, PromptArguments>(subscriber, Page.PromptSignalName, (page, args) => args.SetResult(queue.Dequeue()));
+            try
+            {
+                action();
+                for (var i = 0; i < 200 && !ended(); i++)
+                {
+                    await Task.Delay(50);
+                }
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, PromptArguments>(subscriber, Page.PromptSignalName);
+            }
+        }
+    }
+}
