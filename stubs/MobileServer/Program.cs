@@ -31,7 +31,7 @@ namespace CYLATRO.WMS.MobileServer
     /// <summary>
     /// The server's data: users, the tokens handed out, and the certificate it shows.
     /// </summary>
-    public class MobileServerState
+    public partial class MobileServerState
     {
         public const string Version = "5.0.0";
 
@@ -67,7 +67,7 @@ namespace CYLATRO.WMS.MobileServer
         }
     }
 
-    public static class MobileServerProgram
+    public static partial class MobileServerProgram
     {
         /// <summary>
         /// Paths that need no token; every other path answers 401 without a valid one.
@@ -106,8 +106,21 @@ namespace CYLATRO.WMS.MobileServer
                 await next();
             });
             MapSession(app, state);
+            MapImages(app, state);
+            MapAutoStore(app, state);
+            MapSammelUmlagerung(app, state);
+            MapArtikelZustand(app, state);
             return app;
         }
+
+        // Each area's endpoints live in a file of their own (Images.cs, AutoStore.cs, ...).
+        static partial void MapImages(WebApplication app, MobileServerState state);
+
+        static partial void MapAutoStore(WebApplication app, MobileServerState state);
+
+        static partial void MapSammelUmlagerung(WebApplication app, MobileServerState state);
+
+        static partial void MapArtikelZustand(WebApplication app, MobileServerState state);
 
         private static void MapSession(WebApplication app, MobileServerState state)
         {
