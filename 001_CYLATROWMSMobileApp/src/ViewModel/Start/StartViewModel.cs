@@ -76,7 +76,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Start
             {
                 var sessionInfo = await _restClient.LoginAsync(CancellationToken.None, userName, password);
                 UserStateViewModel.UserState = JsonConvert.DeserializeObject<UserState>(sessionInfo);
-                TextBroadcastService.Broadcast(TextBroadcastType.Success, "Start_Login_Done", UserStateViewModel.UserState.UserName);
+                TextBroadcastService.Broadcast(TextBroadcastType.Success, LocalizationProvider.Localize("Start_Login_Done", UserStateViewModel.UserState.UserName));
             }
             catch (Exception exception)
             {
