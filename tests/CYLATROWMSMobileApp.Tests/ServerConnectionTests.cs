@@ -58,7 +58,7 @@ namespace CYLATROWMSMobileApp.Tests
             Assert.NotEqual(token, settings.CurrentMobileServer.Token);
 
             ((StartViewModel)root.CurrentPage.BindingContext).LogoutCommand.Execute(null);
-            for (var i = 0; i < 100 && settings.CurrentMobileServer.Token != null; i++)
+            for (var i = 0; i < 100 && (settings.CurrentMobileServer.Token != null || userState.UserState.UserName != null); i++)
             {
                 await Task.Delay(50);
             }
