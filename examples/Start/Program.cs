@@ -2,7 +2,8 @@
 // Forms), creates the app and runs it in the console renderer. The folder for settings and log is
 // the first argument or WMS_APP_FOLDER (default: ./wms-app-data). The second argument or WMS_SERVER
 // names a server address (the stand-in server: 127.0.0.1:port), handed to the app the way the head
-// hands on a link, so it joins the server list.
+// hands on a link, so it joins the server list. WMS_PRIVACY_NOTICE_URL sets the privacy notice's
+// address in the app's settings.
 using System;
 using System.IO;
 using CYLATRO.MobileApp.Shared.Xamarin;
@@ -18,5 +19,10 @@ var server = args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("WMS
 if (!string.IsNullOrEmpty(server))
 {
     ServiceProvider.Instance.GetInstance<CYLATRO.WMS.MobileApp.Core.IApplicationController>().HandleOpenUrl(new Uri("wms:?url=" + Uri.EscapeDataString(server)));
+}
+var privacyNoticeUrl = Environment.GetEnvironmentVariable("WMS_PRIVACY_NOTICE_URL");
+if (!string.IsNullOrEmpty(privacyNoticeUrl))
+{
+    ServiceProvider.Instance.GetInstance<CYLATRO.WMS.MobileApp.Service.ISettingsData>().PrivacyNoticeUrl = privacyNoticeUrl;
 }
 new ConsoleRenderer(app, Console.In, Console.Out).Run();

@@ -210,7 +210,7 @@ namespace CYLATRO.WMS.MobileApp.Platform
 
         protected override Assembly GetXamarinAppAssembly() => typeof(Xamarin.App).Assembly;
 
-        protected override string GetEmbeddedResourcePrefix() => "CYLATRO.WMS.MobileApp";
+        protected override string GetEmbeddedResourcePrefix() => "CYLATRO.WMS.MobileApp.Xamarin.Resources";
 
         protected override string GetPlatformProjectSuffix() => "Console";
     }

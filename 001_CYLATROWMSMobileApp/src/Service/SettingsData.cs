@@ -42,6 +42,11 @@ namespace CYLATRO.WMS.MobileApp.Service
 
         bool RememberAutoStorePort { get; set; }
 
+        /// <summary>
+        /// The address of the privacy notice.
+        /// </summary>
+        string PrivacyNoticeUrl { get; set; }
+
         int AutoStorePortId { get; set; }
 
         void SetCurrentMobileServerToken(string token);
@@ -165,6 +170,16 @@ namespace CYLATRO.WMS.MobileApp.Service
         {
             get => _storage.LoadInt(nameof(AutoStorePortId));
             set => SaveInt(value);
+        }
+
+        public string PrivacyNoticeUrl
+        {
+            get => _storage.LoadString(nameof(PrivacyNoticeUrl));
+            set
+            {
+                _storage.SaveString(nameof(PrivacyNoticeUrl), value);
+                OnPropertyChanged();
+            }
         }
 
         public void SetCurrentMobileServerToken(string token)

@@ -66,6 +66,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
             serviceProvider.Register<IBluetoothService, Service.BluetoothService>();
 
             serviceProvider.Register<ISettingsDomain, SettingsDomain>();
+            serviceProvider.Register<IChoiceService, ChoiceService>();
             serviceProvider.Register<MobileServerListDomain, MobileServerListDomain>();
             serviceProvider.Register<IMobileServerListDomain>(() => serviceProvider.GetInstance<MobileServerListDomain>());
             serviceProvider.Register<ShareService, ShareService>();

@@ -3,32 +3,33 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
     using System;
     using System.Linq;
     using CYLATRO.MobileApp.Shared.Core;
-    using CYLATRO.MobileApp.Shared.Core.Localization;
     using CYLATRO.MobileApp.Shared.Core.Utils;
     using CYLATRO.WMS.MobileApp.Core;
     using CYLATRO.WMS.MobileApp.Domain;
+    using CYLATRO.WMS.MobileApp.Service;
     using global::Xamarin.Forms;
 
     /// <summary>
     /// Server addresses handed to the app from outside (a link, a shared text) go into the server
-    /// list the way the list's add does; the privacy notice opens in the browser.
+    /// list the way the list's add does; the privacy notice opens in the browser at the address
+    /// of the app's settings.
     /// </summary>
     public class ShareService : IShareService, Core.IApplicationController
     {
         private readonly MobileServerListDomain _mobileServerListDomain;
-        private readonly ILocalizationProvider _localizationProvider;
+        private readonly ISettingsData _settingsData;
         private readonly ITextBroadcastService _textBroadcastService;
 
-        public ShareService(MobileServerListDomain mobileServerListDomain, ILocalizationProvider localizationProvider, ITextBroadcastService textBroadcastService)
+        public ShareService(MobileServerListDomain mobileServerListDomain, ISettingsData settingsData, ITextBroadcastService textBroadcastService)
         {
             _mobileServerListDomain = mobileServerListDomain;
-            _localizationProvider = localizationProvider;
+            _settingsData = settingsData;
             _textBroadcastService = textBroadcastService;
         }
 
         public void OpenPrivacyNoticeUrl()
         {
-            if (Uri.TryCreate(_localizationProvider.Localize("Settings_PrivacyNotice_Url"), UriKind.Absolute, out var uri))
+            if (Uri.TryCreate(_settingsData.PrivacyNoticeUrl, UriKind.Absolute, out var uri))
             {
                 Device.OpenUri(uri);
                 return;

@@ -38,7 +38,6 @@ namespace CYLATRO.WMS.MobileApp.Model.Artikel
         ArtikelNummer,
         Ean,
         Charge,
-        Mhd,
         Seriennummer
     }
 

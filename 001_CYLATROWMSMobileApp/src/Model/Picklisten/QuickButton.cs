@@ -6,8 +6,12 @@ namespace CYLATRO.WMS.MobileApp.Model.Picklisten
         Artikel
     }
 
+    /// <summary>
+    /// The processes a quick button of the pick can start; None is no button.
+    /// </summary>
     public enum QuickButtonPickProzess
     {
+        None,
         ArtikelInfo,
         ClearStock,
         KeepStock,
@@ -15,10 +19,17 @@ namespace CYLATRO.WMS.MobileApp.Model.Picklisten
         BoxenButton
     }
 
+    /// <summary>
+    /// A quick button; two with the same type and text visibility are equal.
+    /// </summary>
     public class QuickButton
     {
         public QuickButtonPickProzess Type { get; set; }
 
         public bool TextVisible { get; set; } = true;
+
+        public override bool Equals(object obj) => obj is QuickButton other && other.Type == Type && other.TextVisible == TextVisible;
+
+        public override int GetHashCode() => ((int)Type * 2) + (TextVisible ? 1 : 0);
     }
 }

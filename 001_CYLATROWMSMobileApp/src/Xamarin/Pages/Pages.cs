@@ -1,6 +1,7 @@
 namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
 {
     using CYLATRO.WMS.MobileApp.ViewModel.Base;
+    using CYLATRO.WMS.MobileApp.ViewModel.Components;
     using CYLATRO.WMS.MobileApp.ViewModel.Settings;
     using CYLATRO.WMS.MobileApp.ViewModel.Start;
     using global::Xamarin.Forms;
@@ -153,19 +154,37 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
             AddLabel(nameof(ViewSettingsViewModel.IdentifierPickTitle));
             AddLabel(nameof(ViewSettingsViewModel.IdentifierRangeDescription));
             AddEntryField(nameof(ViewSettingsViewModel.IdentifierPickDescription), nameof(ViewSettingsViewModel.NumberOfIdentifiers));
-            AddLabel(nameof(ViewSettingsViewModel.QuickButtonTitle));
-            AddLabel(nameof(ViewSettingsViewModel.QuickButtonDescription));
-            var quickButtons = new ListView
+            var identifiers = new ListView
             {
                 ItemTemplate = new DataTemplate(() =>
                 {
                     var cell = new TextCell();
-                    cell.SetBinding(TextCell.TextProperty, nameof(QuickButtonViewModel.Title));
+                    cell.SetBinding(TextCell.TextProperty, nameof(ArtikelSpeicherTypeViewModel.Title));
+                    cell.SetBinding(TextCell.DetailProperty, nameof(ArtikelSpeicherTypeViewModel.SpeicherIndex));
                     return cell;
                 })
             };
-            quickButtons.SetBinding(ListView.ItemsSourceProperty, nameof(ViewSettingsViewModel.QuickButtonItems));
-            quickButtons.ItemTapped += (sender, e) => viewModel.EditQuickButtonItem.Execute(e.Item);
+            identifiers.SetBinding(ListView.ItemsSourceProperty, nameof(ViewSettingsViewModel.IdentifierItemsViewModelList));
+            Add(identifiers);
+            AddLabel(nameof(ViewSettingsViewModel.QuickButtonTitle));
+            AddLabel(nameof(ViewSettingsViewModel.QuickButtonDescription));
+            // One button per quick button: a tap edits it, dragging it over another moves it there,
+            // the drop saves the order.
+            var quickButtons = new StackLayout();
+            quickButtons.SetBinding(BindableLayout.ItemsSourceProperty, nameof(ViewSettingsViewModel.QuickButtonItems));
+            BindableLayout.SetItemTemplate(quickButtons, new DataTemplate(() =>
+            {
+                var button = Bound(new Button { Command = viewModel.EditQuickButtonItem }, Button.TextProperty, nameof(QuickButtonViewModel.Title));
+                button.SetBinding(Button.ImageSourceProperty, nameof(QuickButtonViewModel.Icon));
+                button.SetBinding(Button.CommandParameterProperty, ".");
+                var drag = new DragGestureRecognizer { DragStartingCommand = viewModel.DragStartingCommand };
+                drag.SetBinding(DragGestureRecognizer.DragStartingCommandParameterProperty, ".");
+                var drop = new DropGestureRecognizer { DragOverCommand = viewModel.DragOverCommand, DropCommand = viewModel.DropCommand };
+                drop.SetBinding(DropGestureRecognizer.DragOverCommandParameterProperty, ".");
+                button.GestureRecognizers.Add(drag);
+                button.GestureRecognizers.Add(drop);
+                return button;
+            }));
             Add(quickButtons);
             AddButton(nameof(ViewSettingsViewModel.QuickButtonTitle), nameof(ViewSettingsViewModel.AddQuickButtonCommand));
         }
