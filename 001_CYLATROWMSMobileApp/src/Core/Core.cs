@@ -109,6 +109,11 @@ namespace CYLATRO.WMS.MobileApp.Core
     {
         IAutoStoreDomain AutoStoreDomain { get; }
 
+        /// <summary>
+        /// Opens the popup with the port's and the bin's state.
+        /// </summary>
+        void ShowAutoStoreState();
+
         void ShowContentCapacityChoice(Action<AutoStoreBinContent> callback);
     }
 }

@@ -42,6 +42,8 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
             serviceProvider.Register<ISettingsData, SettingsData>();
             serviceProvider.Register<ISettingsBase>(() => serviceProvider.GetInstance<ISettingsData>());
             serviceProvider.Register<IAutoStoreState, AutoStoreState>();
+            serviceProvider.Register<IAutoStoreDomain, AutoStoreDomain>();
+            serviceProvider.Register<IAutoStoreController, AutoStoreController>();
 
             serviceProvider.Register<NavigationService, NavigationService>();
             serviceProvider.Register<IPageNavigationService>(() => serviceProvider.GetInstance<NavigationService>());

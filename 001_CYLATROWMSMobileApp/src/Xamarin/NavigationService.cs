@@ -101,6 +101,10 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
                     return new MobileServerListPage(mobileServerList);
                 case ViewSettingsViewModel viewSettings:
                     return new ViewSettingsPage(viewSettings);
+                case ViewModel.AutoStore.AutoStoreStateViewModel autoStoreState:
+                    return new AutoStoreStatePage(autoStoreState);
+                case ViewModel.AutoStore.ContentCapacityChoiceViewModel contentCapacityChoice:
+                    return new ContentCapacityChoicePage(contentCapacityChoice);
                 default:
                     throw new InvalidOperationException($"No page for {viewModel?.GetType().Name}");
             }

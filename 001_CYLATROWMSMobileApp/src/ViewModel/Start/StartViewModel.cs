@@ -35,6 +35,8 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Start
             LoginCommand = CreateCommand(Login, "LoginCommand");
             LogoutTitle = LocalizationProvider.Localize("Start_Logout");
             LogoutCommand = CreateCommand(() => LogoutAsync().FireAndForget(), "LogoutCommand");
+            AutoStoreTitle = LocalizationProvider.Localize("AutoStore_State_Title");
+            AutoStoreCommand = CreateCommand(() => ServiceProvider.GetInstance<IAutoStoreController>().ShowAutoStoreState(), "AutoStoreCommand");
         }
 
         public string SettingsTitle { get; }
@@ -48,6 +50,10 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Start
         public string LogoutTitle { get; }
 
         public RelayCommand LogoutCommand { get; }
+
+        public string AutoStoreTitle { get; }
+
+        public RelayCommand AutoStoreCommand { get; }
 
         /// <summary>
         /// Asks for the user name, then the password, and logs in at the current server.

@@ -1,5 +1,6 @@
 namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
 {
+    using CYLATRO.WMS.MobileApp.ViewModel.AutoStore;
     using CYLATRO.WMS.MobileApp.ViewModel.Base;
     using CYLATRO.WMS.MobileApp.ViewModel.Components;
     using CYLATRO.WMS.MobileApp.ViewModel.Settings;
@@ -79,6 +80,51 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
             AddButton(nameof(StartViewModel.SettingsTitle), nameof(StartViewModel.SettingsCommand));
             AddButton(nameof(StartViewModel.LoginTitle), nameof(StartViewModel.LoginCommand));
             AddButton(nameof(StartViewModel.LogoutTitle), nameof(StartViewModel.LogoutCommand));
+            AddButton(nameof(StartViewModel.AutoStoreTitle), nameof(StartViewModel.AutoStoreCommand));
+        }
+    }
+
+    public class AutoStoreStatePage : ViewModelPage
+    {
+        public AutoStoreStatePage(AutoStoreStateViewModel viewModel)
+            : base(viewModel)
+        {
+            AddLabel(nameof(AutoStoreStateViewModel.PortTitle));
+            AddLabel(nameof(AutoStoreStateViewModel.PortValue));
+            AddLabel(nameof(AutoStoreStateViewModel.PortModeTitle));
+            AddLabel(nameof(AutoStoreStateViewModel.PortModeValue));
+            AddLabel(nameof(AutoStoreStateViewModel.BinTitle));
+            AddLabel(nameof(AutoStoreStateViewModel.BinValue));
+            AddLabel(nameof(AutoStoreStateViewModel.BinModeTitle));
+            AddLabel(nameof(AutoStoreStateViewModel.BinModeValue));
+            AddLabel(nameof(AutoStoreStateViewModel.RememberPortTitle));
+            AddSwitch("SettingsData.RememberAutoStorePort");
+            AddButton(nameof(AutoStoreStateViewModel.UpdateStateButtonText), nameof(AutoStoreStateViewModel.UpdateStateCommand));
+            AddButton(nameof(AutoStoreStateViewModel.ChangePortButtonText), nameof(AutoStoreStateViewModel.ChangePortCommand));
+            AddButton(nameof(AutoStoreStateViewModel.RequestBinButtonText), nameof(AutoStoreStateViewModel.RequestBinCommand));
+            AddButton(nameof(AutoStoreStateViewModel.CloseBinButtonText), nameof(AutoStoreStateViewModel.CloseBinCommand));
+            AddButton(nameof(AutoStoreStateViewModel.EvaluateAndCloseBinButtonText), nameof(AutoStoreStateViewModel.EvaluateAndCloseBinCommand));
+            AddButton(nameof(AutoStoreStateViewModel.OpenDruckVorlagenForBinButtonText), nameof(AutoStoreStateViewModel.OpenDruckVorlagenForBinCommand));
+            AddButton(nameof(AutoStoreStateViewModel.CancelButtonTitle), nameof(AutoStoreStateViewModel.CancelCommand));
+        }
+    }
+
+    public class ContentCapacityChoicePage : ViewModelPage
+    {
+        public ContentCapacityChoicePage(ContentCapacityChoiceViewModel viewModel)
+            : base(viewModel)
+        {
+            AddLabel(nameof(ContentCapacityChoiceViewModel.Instruction));
+            var list = new ListView
+            {
+                ItemTemplate = new DataTemplate(() => Bound(new TextCell(), TextCell.TextProperty, nameof(ContentCapacityViewModel.Title))),
+            };
+            list.SetBinding(ListView.ItemsSourceProperty, nameof(ContentCapacityChoiceViewModel.ContentCapacitys));
+            list.SetBinding(ListView.SelectedItemProperty, nameof(ContentCapacityChoiceViewModel.SelectedContentCapacity), BindingMode.TwoWay);
+            Add(list);
+            AddEntryField(nameof(ContentCapacityChoiceViewModel.InputTitle), nameof(ContentCapacityChoiceViewModel.Input));
+            AddButton(nameof(ContentCapacityChoiceViewModel.InputTitle), nameof(ContentCapacityChoiceViewModel.SubmitCommand));
+            AddButton(nameof(ContentCapacityChoiceViewModel.CancelButtonTitle), nameof(ContentCapacityChoiceViewModel.CancelCommand));
         }
     }
 

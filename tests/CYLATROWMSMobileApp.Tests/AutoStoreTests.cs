@@ -1,0 +1,76 @@
+namespace CYLATROWMSMobileApp.Tests
+{
+    using System.Linq;
+    using System.Threading.Tasks;
+    using CYLATRO.MobileApp.Shared.Xamarin;
+    using CYLATRO.WMS.MobileApp.Core;
+    using CYLATRO.WMS.MobileApp.Platform;
+    using CYLATRO.WMS.MobileApp.ViewModel.AutoStore;
+    using CYLATRO.WMS.MobileApp.ViewModel.Start;
+    using Xamarin.Forms;
+    using Xamarin.Forms.Internals;
+    using Xunit;
+
+    [Collection("App")]
+    public class AutoStoreTests
+    {
+        [Fact]
+        public async Task StatePopup_ClosePopup_LeavesTheNavigationAsItWas()
+        {
+            var root = await StandInServer.StartAppAndLoginAsync();
+            var start = root.CurrentPage;
+
+            ((StartViewModel)start.BindingContext).AutoStoreCommand.Execute(null);
+            Assert.IsType<AutoStoreStateViewModel>(root.Navigation.ModalStack.Single().BindingContext);
+            ServiceProvider.Instance.GetInstance<IPopupNavigationService>().ClosePopup();
+
+            Assert.Empty(root.Navigation.ModalStack);
+            Assert.Same(start, root.CurrentPage);
+        }
+
+        [Fact]
+        public async Task ChangePort_RequestBin_CloseWithoutContentAsksForIt_ThreeQuartersClosesTheBin()
+        {
+            var root = await StandInServer.StartAppAndLoginAsync();
+            ((StartViewModel)root.CurrentPage.BindingContext).AutoStoreCommand.Execute(null);
+            FormsPlatform.Enable(root.Navigation.ModalStack.Single());
+            var state = (AutoStoreStateViewModel)root.Navigation.ModalStack.Single().BindingContext;
+            var subscriber = new object();
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName, (page, args) => args.SetResult("Port 1"));
+            try
+            {
+                state.ChangePortCommand.Execute(null);
+                await WaitAsync(() => state.PortModeValue == "Open");
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName);
+            }
+            Assert.Equal("1", state.PortValue);
+
+            state.RequestBinCommand.Execute(null);
+            await WaitAsync(() => state.BinModeValue == "Port");
+            Assert.True(int.Parse(state.BinValue) > 1000);
+
+            state.CloseBinCommand.Execute(null);
+            await WaitAsync(() => root.Navigation.ModalStack.Count == 2);
+            var choice = Assert.IsType<ContentCapacityChoiceViewModel>(root.Navigation.ModalStack.Last().BindingContext);
+            Assert.Equal(new[] { "Full", "3/4", "2/4", "1/4", "Empty" }, choice.ContentCapacitys.Select(c => c.Title));
+            Assert.False(choice.SubmitCommand.CanExecute(null));
+            choice.Input = "3/4";
+            choice.SubmitCommand.Execute(null);
+
+            await WaitAsync(() => state.BinValue == "Bin empty");
+            Assert.Same(state, root.Navigation.ModalStack.Single().BindingContext);
+        }
+
+        private static async Task WaitAsync(System.Func<bool> condition)
+        {
+            for (var i = 0; i < 100 && !condition(); i++)
+            {
+                await Task.Delay(50);
+            }
+            Assert.True(condition());
+        }
+    }
+}
