@@ -46,6 +46,7 @@ namespace CYLATRO.WMS.MobileServer
 
         static partial void MapAutoStore(WebApplication app, MobileServerState state)
         {
+            MapDrucken(app, state);
             app.MapGet("/autostore/ports", () => Results.Json(new[] { new { PortId = 1, Name = "Port 1" }, new { PortId = 2, Name = "Port 2" } }));
 
             app.MapGet("/autostore/port/state", (HttpContext context) => Results.Json(state.PortState(PortOf(context))));
@@ -75,6 +76,45 @@ namespace CYLATRO.WMS.MobileServer
                 state.BinContents[bin.BinId] = capacity ?? state.BinContents[bin.BinId];
                 state.BinsAtPorts.TryRemove(PortOf(context), out _);
                 return Results.Json(state.PortState(PortOf(context)));
+            });
+        }
+    }
+}
+
+namespace CYLATRO.WMS.MobileServer
+{
+    using System.Collections.Concurrent;
+    using System.Linq;
+    using System.Text.Json;
+    using Microsoft.AspNetCore.Builder;
+    using Microsoft.AspNetCore.Http;
+
+    // Stand-in print endpoints: one template per type (0 LagerplatzEtikett, 1 ArtikelEtikett); print
+    // jobs are kept in PrintJobs (template key, object key) so a test or a run can read them back.
+    public partial class MobileServerState
+    {
+        public ConcurrentQueue<(int VorlageKey, int? ObjektKey)> PrintJobs { get; } = new ConcurrentQueue<(int VorlageKey, int? ObjektKey)>();
+    }
+
+    public static partial class MobileServerProgram
+    {
+        private static readonly object[] Vorlagen =
+        {
+            new { Key = 1, Name = "Storage place label", Typ = "LagerplatzEtikett" },
+            new { Key = 2, Name = "Article label", Typ = "ArtikelEtikett" },
+        };
+
+        private static void MapDrucken(WebApplication app, MobileServerState state)
+        {
+            app.MapGet("/drucken/vorlagen", (string typen) =>
+                Results.Json(Vorlagen.Where(v => typen.Split(',').Contains(JsonSerializer.SerializeToElement(v).GetProperty("Typ").GetString()))));
+
+            app.MapPost("/drucken", async (HttpContext context) =>
+            {
+                var body = (await JsonDocument.ParseAsync(context.Request.Body)).RootElement;
+                var objekt = body.GetProperty("ObjektKey");
+                state.PrintJobs.Enqueue((body.GetProperty("VorlageKey").GetInt32(), objekt.ValueKind == JsonValueKind.Number ? objekt.GetInt32() : (int?)null));
+                return Results.Ok();
             });
         }
     }

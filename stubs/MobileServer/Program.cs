@@ -17,6 +17,7 @@ namespace CYLATRO.WMS.MobileServer
     using Microsoft.AspNetCore.Builder;
     using Microsoft.AspNetCore.Hosting;
     using Microsoft.AspNetCore.Http;
+    using Microsoft.Extensions.DependencyInjection;
     using Microsoft.Extensions.Logging;
 
     public class User
@@ -86,8 +87,9 @@ namespace CYLATRO.WMS.MobileServer
             var builder = WebApplication.CreateSlimBuilder();
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
             builder.WebHost.UseKestrel(options => options.AddServerHeader = false).UseUrls($"http://127.0.0.1:{port}");
-            var app = builder.Build();
             var state = new MobileServerState();
+            builder.Services.AddSingleton(state);
+            var app = builder.Build();
 
             app.Use(async (context, next) =>
             {

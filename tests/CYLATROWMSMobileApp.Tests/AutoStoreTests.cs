@@ -29,28 +29,29 @@ namespace CYLATROWMSMobileApp.Tests
         }
 
         [Fact]
-        public async Task ChangePort_RequestBin_CloseWithoutContentAsksForIt_ThreeQuartersClosesTheBin()
+        public async Task ChangePort_RequestBin_CloseWithoutContentAsksForIt_ThreeQuartersClosesTheBin_LabelIsPrinted()
         {
             var root = await StandInServer.StartAppAndLoginAsync();
             ((StartViewModel)root.CurrentPage.BindingContext).AutoStoreCommand.Execute(null);
             FormsPlatform.Enable(root.Navigation.ModalStack.Single());
             var state = (AutoStoreStateViewModel)root.Navigation.ModalStack.Single().BindingContext;
             var subscriber = new object();
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName, (page, args) => args.SetResult("Port 1"));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName, (page, args) => args.SetResult(args.Buttons.First()));
             try
             {
                 state.ChangePortCommand.Execute(null);
                 await WaitAsync(() => state.PortModeValue == "Open");
+                Assert.Equal("1", state.PortValue);
+
+                state.RequestBinCommand.Execute(null);
+                await WaitAsync(() => state.BinModeValue == "Port" && state.OpenDruckVorlagenForBinCommand.CanExecute(null));
+                state.OpenDruckVorlagenForBinCommand.Execute(null);
+                await WaitAsync(() => StandInServer.State.PrintJobs.Contains((1, int.Parse(state.BinValue))));
             }
             finally
             {
                 MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName);
             }
-            Assert.Equal("1", state.PortValue);
-
-            state.RequestBinCommand.Execute(null);
-            await WaitAsync(() => state.BinModeValue == "Port");
-            Assert.True(int.Parse(state.BinValue) > 1000);
 
             state.CloseBinCommand.Execute(null);
             await WaitAsync(() => root.Navigation.ModalStack.Count == 2);

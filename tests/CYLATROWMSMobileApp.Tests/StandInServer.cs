@@ -29,10 +29,16 @@ namespace CYLATROWMSMobileApp.Tests
 
         public static string OldServerAddress => Old.Value;
 
+        /// <summary>
+        /// The data of the server at Address.
+        /// </summary>
+        public static MobileServerState State { get; private set; }
+
         private static string Start(params string[] options)
         {
             var app = MobileServerProgram.Build(options.Append("0").ToArray());
             app.StartAsync().GetAwaiter().GetResult();
+            State = options.Length > 0 ? State : (MobileServerState)app.Services.GetService(typeof(MobileServerState));
             return new Uri(app.Urls.First()).Authority;
         }
 

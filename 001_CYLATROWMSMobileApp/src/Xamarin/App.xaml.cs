@@ -64,6 +64,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
             serviceProvider.Register<IMobileServerService, MobileServerService>();
             serviceProvider.Register<Data.Services.IImageService, ImageService>();
             serviceProvider.Register<IImageProvider, ImageProvider>();
+            serviceProvider.Register<IDruckService, DruckService>();
             serviceProvider.Register<IFormulaService, FormulaService>();
             serviceProvider.Register<IBluetoothService, Service.BluetoothService>();
 

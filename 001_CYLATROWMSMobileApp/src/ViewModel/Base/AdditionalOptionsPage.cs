@@ -29,7 +29,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Base
             : base(parameters)
         {
             _vorlagensetTypen = vorlagensetTypen ?? new VorlagensetTyp[0];
-            OpenDruckVorlagenCommand = CreateCommand(() => DruckenAsync().FireAndForget(), () => _vorlagen.Count > 0);
+            OpenDruckVorlagenCommand = CreateCommand(Drucken, () => _vorlagen.Count > 0);
         }
 
         public RelayCommand OpenDruckVorlagenCommand { get; }
@@ -64,9 +64,18 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Base
             OpenDruckVorlagenCommand.OnCanExecuteChanged();
         }
 
-        private async Task DruckenAsync()
+        /// <summary>
+        /// Lets the user choose one of the templates, then prints the current object with it.
+        /// </summary>
+        private void Drucken()
         {
-            var vorlage = _vorlagen.First();
+            var vorlagen = _vorlagen;
+            ServiceProvider.GetInstance<CYLATRO.WMS.MobileApp.Core.IChoiceService>().DisplayChoice(null, null,
+                vorlagen.Select(v => v.Name).ToList(), index => DruckenAsync(vorlagen[index]).FireAndForget());
+        }
+
+        private async Task DruckenAsync(DruckVorlage vorlage)
+        {
             try
             {
                 await ServiceProvider.GetInstance<IDruckService>().DruckenAsync(CancellationToken.None, vorlage, GetCurrentObjekt(vorlage.Typ));
