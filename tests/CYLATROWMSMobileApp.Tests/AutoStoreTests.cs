@@ -5,6 +5,7 @@ namespace CYLATROWMSMobileApp.Tests
     using CYLATRO.MobileApp.Shared.Xamarin;
     using CYLATRO.WMS.MobileApp.Core;
     using CYLATRO.WMS.MobileApp.Platform;
+    using CYLATRO.WMS.MobileApp.Service;
     using CYLATRO.WMS.MobileApp.ViewModel.AutoStore;
     using CYLATRO.WMS.MobileApp.ViewModel.Start;
     using Xamarin.Forms;
@@ -63,6 +64,43 @@ namespace CYLATROWMSMobileApp.Tests
 
             await WaitAsync(() => state.BinValue == "Bin empty");
             Assert.Same(state, root.Navigation.ModalStack.Single().BindingContext);
+        }
+
+        [Fact]
+        public async Task RememberPort_StoresIt_EvaluateAndClose_RefusesFiveQuarters_TappingTwoQuartersClosesWithAHalf()
+        {
+            var root = await StandInServer.StartAppAndLoginAsync();
+            var settings = ServiceProvider.Instance.GetInstance<ISettingsData>();
+            ((StartViewModel)root.CurrentPage.BindingContext).AutoStoreCommand.Execute(null);
+            FormsPlatform.Enable(root.Navigation.ModalStack.Single());
+            var state = (AutoStoreStateViewModel)root.Navigation.ModalStack.Single().BindingContext;
+            var subscriber = new object();
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName, (page, args) => args.SetResult(args.Buttons.Last()));
+            try
+            {
+                state.ChangePortCommand.Execute(null);
+                await WaitAsync(() => state.PortValue == "2");
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName);
+            }
+            settings.RememberAutoStorePort = true;
+            Assert.Equal(2, settings.AutoStorePortId);
+
+            state.RequestBinCommand.Execute(null);
+            await WaitAsync(() => state.BinModeValue == "Port");
+            var binId = int.Parse(state.BinValue);
+            state.EvaluateAndCloseBinCommand.Execute(null);
+            var choice = Assert.IsType<ContentCapacityChoiceViewModel>(root.Navigation.ModalStack.Last().BindingContext);
+            choice.Input = "5/4";
+            choice.SubmitCommand.Execute(null);
+            Assert.Equal(string.Empty, choice.Input);
+            Assert.Equal(2, root.Navigation.ModalStack.Count);
+
+            choice.SelectedContentCapacity = choice.ContentCapacitys.Single(c => c.Title == "2/4");
+            await WaitAsync(() => state.BinValue == "Bin empty");
+            Assert.Equal(0.5m, StandInServer.State.BinContents[binId]);
         }
 
         private static async Task WaitAsync(System.Func<bool> condition)
