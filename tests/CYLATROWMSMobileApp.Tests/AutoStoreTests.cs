@@ -41,13 +41,13 @@ namespace CYLATROWMSMobileApp.Tests
             try
             {
                 state.ChangePortCommand.Execute(null);
-                await WaitAsync(() => state.PortModeValue == "Open");
+                await StandInServer.WaitAsync(() => state.PortModeValue == "Open");
                 Assert.Equal("1", state.PortValue);
 
                 state.RequestBinCommand.Execute(null);
-                await WaitAsync(() => state.BinModeValue == "Port" && state.OpenDruckVorlagenForBinCommand.CanExecute(null));
+                await StandInServer.WaitAsync(() => state.BinModeValue == "Port" && state.OpenDruckVorlagenForBinCommand.CanExecute(null));
                 state.OpenDruckVorlagenForBinCommand.Execute(null);
-                await WaitAsync(() => StandInServer.State.PrintJobs.Contains((1, int.Parse(state.BinValue))));
+                await StandInServer.WaitAsync(() => StandInServer.State.PrintJobs.Contains((1, int.Parse(state.BinValue))));
             }
             finally
             {
@@ -55,14 +55,14 @@ namespace CYLATROWMSMobileApp.Tests
             }
 
             state.CloseBinCommand.Execute(null);
-            await WaitAsync(() => root.Navigation.ModalStack.Count == 2);
+            await StandInServer.WaitAsync(() => root.Navigation.ModalStack.Count == 2);
             var choice = Assert.IsType<ContentCapacityChoiceViewModel>(root.Navigation.ModalStack.Last().BindingContext);
             Assert.Equal(new[] { "Full", "3/4", "2/4", "1/4", "Empty" }, choice.ContentCapacitys.Select(c => c.Title));
             Assert.False(choice.SubmitCommand.CanExecute(null));
             choice.Input = "3/4";
             choice.SubmitCommand.Execute(null);
 
-            await WaitAsync(() => state.BinValue == "Bin empty");
+            await StandInServer.WaitAsync(() => state.BinValue == "Bin empty");
             Assert.Same(state, root.Navigation.ModalStack.Single().BindingContext);
         }
 
@@ -79,7 +79,7 @@ namespace CYLATROWMSMobileApp.Tests
             try
             {
                 state.ChangePortCommand.Execute(null);
-                await WaitAsync(() => state.PortValue == "2");
+                await StandInServer.WaitAsync(() => state.PortValue == "2");
             }
             finally
             {
@@ -89,7 +89,7 @@ namespace CYLATROWMSMobileApp.Tests
             Assert.Equal(2, settings.AutoStorePortId);
 
             state.RequestBinCommand.Execute(null);
-            await WaitAsync(() => state.BinModeValue == "Port");
+            await StandInServer.WaitAsync(() => state.BinModeValue == "Port");
             var binId = int.Parse(state.BinValue);
             state.EvaluateAndCloseBinCommand.Execute(null);
             var choice = Assert.IsType<ContentCapacityChoiceViewModel>(root.Navigation.ModalStack.Last().BindingContext);
@@ -99,17 +99,8 @@ namespace CYLATROWMSMobileApp.Tests
             Assert.Equal(2, root.Navigation.ModalStack.Count);
 
             choice.SelectedContentCapacity = choice.ContentCapacitys.Single(c => c.Title == "2/4");
-            await WaitAsync(() => state.BinValue == "Bin empty");
+            await StandInServer.WaitAsync(() => state.BinValue == "Bin empty");
             Assert.Equal(0.5m, StandInServer.State.BinContents[binId]);
-        }
-
-        private static async Task WaitAsync(System.Func<bool> condition)
-        {
-            for (var i = 0; i < 100 && !condition(); i++)
-            {
-                await Task.Delay(50);
-            }
-            Assert.True(condition());
         }
     }
 }

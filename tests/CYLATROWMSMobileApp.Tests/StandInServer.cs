@@ -60,6 +60,18 @@ namespace CYLATROWMSMobileApp.Tests
         }
 
         /// <summary>
+        /// Waits until the condition holds (at most 5 s) and asserts it.
+        /// </summary>
+        public static async Task WaitAsync(Func<bool> condition)
+        {
+            for (var i = 0; i < 100 && !condition(); i++)
+            {
+                await Task.Delay(50);
+            }
+            Xunit.Assert.True(condition());
+        }
+
+        /// <summary>
         /// Runs the action, answers its prompts in order and waits until ended() holds (at most 10 s).
         /// </summary>
         public static async Task AnswerPromptsAsync(Action action, Func<bool> ended, params string[] answers)

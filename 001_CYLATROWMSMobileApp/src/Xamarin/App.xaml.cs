@@ -65,6 +65,9 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
             serviceProvider.Register<Data.Services.IImageService, ImageService>();
             serviceProvider.Register<IImageProvider, ImageProvider>();
             serviceProvider.Register<IDruckService, DruckService>();
+            serviceProvider.Register<WarenLagerPlatzService, WarenLagerPlatzService>();
+            serviceProvider.Register<Service.Requests.IGetAllArtikelAufWarenLagerPlatzServiceRequest>(() => serviceProvider.Create<GetAllArtikelAufWarenLagerPlatzServiceRequest>());
+            serviceProvider.Register<Service.Requests.IGetAllArtikelAufWarenLagerPlatzByKeywordServiceRequest>(() => serviceProvider.Create<GetAllArtikelAufWarenLagerPlatzServiceRequest>());
             serviceProvider.Register<IFormulaService, FormulaService>();
             serviceProvider.Register<IBluetoothService, Service.BluetoothService>();
 

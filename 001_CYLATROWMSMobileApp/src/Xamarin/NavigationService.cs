@@ -105,6 +105,8 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
                     return new AutoStoreStatePage(autoStoreState);
                 case ViewModel.AutoStore.ContentCapacityChoiceViewModel contentCapacityChoice:
                     return new ContentCapacityChoicePage(contentCapacityChoice);
+                case ViewModel.SammelUmlagerung.SelectArtikelForUmlagerungsPlatzViewModel selectArtikelForUmlagerungsPlatz:
+                    return new SelectArtikelForUmlagerungsPlatzPage(selectArtikelForUmlagerungsPlatz);
                 default:
                     throw new InvalidOperationException($"No page for {viewModel?.GetType().Name}");
             }

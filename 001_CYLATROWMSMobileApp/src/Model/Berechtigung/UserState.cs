@@ -18,6 +18,11 @@ namespace CYLATRO.WMS.MobileApp.Model.Berechtigung
 
         public List<MobileRechtKey> Rechte { get; set; } = new List<MobileRechtKey>();
 
+        /// <summary>
+        /// Whether the licence for best-before dates is granted (from the session info).
+        /// </summary>
+        public bool HasMhdLizenz { get; set; }
+
         public bool HasRight(MobileRechtKey recht)
         {
             return Rechte.Contains(recht);

@@ -30,7 +30,10 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Base
         {
             _vorlagensetTypen = vorlagensetTypen ?? new VorlagensetTyp[0];
             OpenDruckVorlagenCommand = CreateCommand(Drucken, () => _vorlagen.Count > 0);
+            OpenDruckVorlagenButtonText = LocalizationProvider.Localize("AdditionalOptionsPage_OpenDruckVorlagen");
         }
+
+        public string OpenDruckVorlagenButtonText { get; }
 
         public RelayCommand OpenDruckVorlagenCommand { get; }
 
@@ -105,12 +108,15 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Base
             ArtikelEingabe = new ArtikelEingabe();
             ArtikelAufPlatzListViewModel = CreateSubViewModel<ArtikelPreviewMitMhdChargenListViewModel<ArtikelAufPlatzMitMhdChargen>>(listRequest);
             SubmitArtikelCommand = CreateCommand(() => SubmitArtikelAsync().FireAndForget());
+            SubmitArtikelButtonText = LocalizationProvider.Localize("SelectArtikelFromLagerPlatz_SubmitArtikel");
             KompletterPlatzCommand = CreateCommand(KompletterPlatz);
         }
 
         public ArtikelEingabe ArtikelEingabe { get; }
 
         public ArtikelPreviewMitMhdChargenListViewModel<ArtikelAufPlatzMitMhdChargen> ArtikelAufPlatzListViewModel { get; }
+
+        public string SubmitArtikelButtonText { get; }
 
         public RelayCommand SubmitArtikelCommand { get; }
 
@@ -169,11 +175,33 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Base
             }
         }
 
+        /// <summary>
+        /// Asks for the amount of the article, then continues with it; a best-before article needs
+        /// the best-before licence of the session unless the screen switched the check off.
+        /// </summary>
         private void ContinueWith(ArtikelAufPlatzMitMhdChargen item)
         {
-            var artikel = new TArtikel();
-            artikel.AssignValuesFrom(item);
-            ContinueWithArtikelEingabe(new WarenBuchungArtikel<TArtikel, TInfo> { Artikel = artikel, Info = new TInfo(), Menge = item.Menge });
+            if (ArtikelEingabe.DoCheckForMhdLizenz && item.IsMhdArtikel && !UserStateViewModel.UserState.HasMhdLizenz)
+            {
+                TextBroadcastService.Broadcast(CYLATRO.MobileApp.Shared.Core.TextBroadcastType.Error, "SelectArtikelFromLagerPlatz_MhdLizenzFehlt");
+                return;
+            }
+            ServiceProvider.GetInstance<CYLATRO.WMS.MobileApp.Core.IPromptService>().DisplayPrompt(Title,
+                LocalizationProvider.Localize("SelectArtikelFromLagerPlatz_Menge", item.Artikel?.Nummer, item.Menge), input =>
+                {
+                    if (input == null)
+                    {
+                        return;
+                    }
+                    if (!decimal.TryParse(input, out var menge))
+                    {
+                        TextBroadcastService.Broadcast(CYLATRO.MobileApp.Shared.Core.TextBroadcastType.Error, LocalizationProvider.Localize("SelectArtikelFromLagerPlatz_MengeUngueltig", input));
+                        return;
+                    }
+                    var artikel = new TArtikel();
+                    artikel.AssignValuesFrom(item);
+                    ContinueWithArtikelEingabe(new WarenBuchungArtikel<TArtikel, TInfo> { Artikel = artikel, Info = new TInfo(), Menge = menge });
+                });
         }
     }
 }

@@ -9,7 +9,9 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Start
     using CYLATRO.WMS.MobileApp.Core;
     using CYLATRO.WMS.MobileApp.Data.Providers.Server;
     using CYLATRO.WMS.MobileApp.Model.Berechtigung;
+    using CYLATRO.WMS.MobileApp.Model.WarenLagerPlatz;
     using CYLATRO.WMS.MobileApp.ViewModel.Base;
+    using CYLATRO.WMS.MobileApp.ViewModel.SammelUmlagerung;
     using CYLATRO.WMS.MobileApp.ViewModel.Settings;
     using Newtonsoft.Json;
 
@@ -37,6 +39,8 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Start
             LogoutCommand = CreateCommand(() => LogoutAsync().FireAndForget(), "LogoutCommand");
             AutoStoreTitle = LocalizationProvider.Localize("AutoStore_State_Title");
             AutoStoreCommand = CreateCommand(() => ServiceProvider.GetInstance<IAutoStoreController>().ShowAutoStoreState(), "AutoStoreCommand");
+            SammelUmlagerungTitle = LocalizationProvider.Localize("Start_SammelUmlagerung");
+            SammelUmlagerungCommand = CreateCommand(() => SammelUmlagerung(navigationService), "SammelUmlagerungCommand");
         }
 
         public string SettingsTitle { get; }
@@ -54,6 +58,10 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Start
         public string AutoStoreTitle { get; }
 
         public RelayCommand AutoStoreCommand { get; }
+
+        public string SammelUmlagerungTitle { get; }
+
+        public RelayCommand SammelUmlagerungCommand { get; }
 
         /// <summary>
         /// Asks for the user name, then the password, and logs in at the current server.
@@ -83,6 +91,43 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Start
                 var sessionInfo = await _restClient.LoginAsync(CancellationToken.None, userName, password);
                 UserStateViewModel.UserState = JsonConvert.DeserializeObject<UserState>(sessionInfo);
                 TextBroadcastService.Broadcast(TextBroadcastType.Success, LocalizationProvider.Localize("Start_Login_Done", UserStateViewModel.UserState.UserName));
+            }
+            catch (Exception exception)
+            {
+                ExceptionHandler.HandleException(exception);
+            }
+        }
+
+        /// <summary>
+        /// Asks for the source place, then the relocation place, and opens the relocation screen.
+        /// </summary>
+        private void SammelUmlagerung(IPageNavigationService navigationService)
+        {
+            PromptLagerPlatz(SammelUmlagerungTitle, "Start_SammelUmlagerung_QuellLagerPlatz", quellLagerPlatz =>
+                PromptLagerPlatz(SammelUmlagerungTitle, "Start_SammelUmlagerung_UmlagerungsPlatz", umlagerungsPlatz =>
+                    navigationService.Push<SelectArtikelForUmlagerungsPlatzViewModel>(
+                        ServiceProvider.Create<Domain.SammelUmlagerung.SammelUmlagerung>(quellLagerPlatz, umlagerungsPlatz))));
+        }
+
+        /// <summary>
+        /// Asks for a storage place by name and hands on the place of that name at the server.
+        /// </summary>
+        private void PromptLagerPlatz(string title, string messageKey, Action<WarenLagerPlatz> found)
+        {
+            _promptService.DisplayPrompt(title, LocalizationProvider.Localize(messageKey), name =>
+            {
+                if (!string.IsNullOrEmpty(name))
+                {
+                    FindLagerPlatzAsync(name, found).FireAndForget();
+                }
+            });
+        }
+
+        private async Task FindLagerPlatzAsync(string name, Action<WarenLagerPlatz> found)
+        {
+            try
+            {
+                found(await ServiceProvider.GetInstance<WarenLagerPlatzService>().GetByNameAsync(CancellationToken.None, name));
             }
             catch (Exception exception)
             {

@@ -3,6 +3,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
     using CYLATRO.WMS.MobileApp.ViewModel.AutoStore;
     using CYLATRO.WMS.MobileApp.ViewModel.Base;
     using CYLATRO.WMS.MobileApp.ViewModel.Components;
+    using CYLATRO.WMS.MobileApp.ViewModel.SammelUmlagerung;
     using CYLATRO.WMS.MobileApp.ViewModel.Settings;
     using CYLATRO.WMS.MobileApp.ViewModel.Start;
     using global::Xamarin.Forms;
@@ -81,6 +82,33 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
             AddButton(nameof(StartViewModel.LoginTitle), nameof(StartViewModel.LoginCommand));
             AddButton(nameof(StartViewModel.LogoutTitle), nameof(StartViewModel.LogoutCommand));
             AddButton(nameof(StartViewModel.AutoStoreTitle), nameof(StartViewModel.AutoStoreCommand));
+            AddButton(nameof(StartViewModel.SammelUmlagerungTitle), nameof(StartViewModel.SammelUmlagerungCommand));
+        }
+    }
+
+    public class SelectArtikelForUmlagerungsPlatzPage : ViewModelPage
+    {
+        public SelectArtikelForUmlagerungsPlatzPage(SelectArtikelForUmlagerungsPlatzViewModel viewModel)
+            : base(viewModel)
+        {
+            AddLabel(nameof(SelectArtikelForUmlagerungsPlatzViewModel.Instruction));
+            AddEntryField(nameof(SelectArtikelForUmlagerungsPlatzViewModel.SubmitArtikelButtonText), "ArtikelEingabe.Input");
+            AddButton(nameof(SelectArtikelForUmlagerungsPlatzViewModel.SubmitArtikelButtonText), nameof(SelectArtikelForUmlagerungsPlatzViewModel.SubmitArtikelCommand));
+            AddLabel("ArtikelAufPlatzListViewModel.Title");
+            var list = new ListView
+            {
+                ItemTemplate = new DataTemplate(() =>
+                {
+                    var cell = Bound(new TextCell(), TextCell.TextProperty, "Title");
+                    cell.SetBinding(TextCell.DetailProperty, "Details");
+                    return cell;
+                })
+            };
+            list.SetBinding(ListView.ItemsSourceProperty, "ArtikelAufPlatzListViewModel.Items");
+            list.SetBinding(ListView.SelectedItemProperty, nameof(SelectArtikelForUmlagerungsPlatzViewModel.SelectedArtikel), BindingMode.TwoWay);
+            Add(list);
+            AddButton(nameof(SelectArtikelForUmlagerungsPlatzViewModel.KompletterPlatzButtonText), nameof(SelectArtikelForUmlagerungsPlatzViewModel.KompletterPlatzCommand));
+            AddButton(nameof(SelectArtikelForUmlagerungsPlatzViewModel.OpenDruckVorlagenButtonText), nameof(SelectArtikelForUmlagerungsPlatzViewModel.OpenDruckVorlagenCommand));
         }
     }
 
