@@ -2,7 +2,8 @@
  * Stand-in for a Xamarin.Forms renderer: shows the app's current page on the console and takes
  * typed lines. The page's views are printed numbered, as their bindings show them; a number taps
  * a button, row or switch, "N=text" types into entry, picker or stepper N, "back" pops the page,
- * "quit" ends. Alerts, prompts and choice lists are printed and answered from the next line.
+ * "scan text" has the connected stand-in scanner send the text as a scan, "quit" ends. Alerts,
+ * prompts and choice lists are printed and answered from the next line.
  */
 namespace CYLATRO.WMS.MobileApp.Platform
 {
@@ -100,13 +101,21 @@ namespace CYLATRO.WMS.MobileApp.Platform
                 }
                 return;
             }
+            if (line.StartsWith("scan "))
+            {
+                foreach (var scanner in CYLATRO.MobileApp.Shared.Xamarin.ServiceProvider.Instance.GetInstance<CYLATRO.MobileApp.Shared.Core.Service.IBluetoothService>().BoundedDeviceList.OfType<ConsoleBluetoothBoundedDevice>())
+                {
+                    scanner.Send(line.Substring(5) + "\r");
+                }
+                return;
+            }
             var parts = line.Split(new[] { '=' }, 2);
             if (int.TryParse(parts[0].Trim(), out var number) && number >= 1 && number <= _elements.Count)
             {
                 _elements[number - 1](parts.Length > 1 ? parts[1] : null);
                 return;
             }
-            _output.WriteLine("? a number, N=text, back or quit");
+            _output.WriteLine("? a number, N=text, scan text, back or quit");
         }
 
         private void Print()

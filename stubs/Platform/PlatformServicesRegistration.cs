@@ -36,6 +36,7 @@ namespace CYLATRO.WMS.MobileApp.Platform
             serviceProvider.Register<IPackageManagePresenter, Xamarin.PackageManagePresenter>();
             serviceProvider.Register<ILogManager>(() => logManager);
             serviceProvider.Register<ILogger>(() => logManager.GetLog(""));
+            serviceProvider.Register<CYLATRO.MobileApp.Shared.Core.Service.IBluetoothControllerService, ConsoleBluetoothService>();
             serviceProvider.Register<IApplicationInfo, ConsoleApplicationInfo>();
             serviceProvider.Register<IKeyboardVisibilityChanger, ConsoleKeyboardVisibilityChanger>();
             serviceProvider.Register<IScreenshotService, ConsoleScreenshotService>();

@@ -26,6 +26,9 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
             InitializeComponent();
             RegisterServices(ServiceProvider.Instance);
             MainPage = ServiceProvider.Instance.GetInstance<NavigationService>().CreateMainPage<StartViewModel>();
+            // A scan goes to the screen on top, whose view model handles it on the main thread.
+            ServiceProvider.Instance.GetInstance<IBluetoothService>().InputReceived += input =>
+                (ServiceProvider.Instance.GetInstance<NavigationService>().CurrentPage?.BindingContext as PageViewModel)?.HandleBluetoothInput(input);
         }
 
         protected override void OnStart() => ServiceProvider.Instance.GetInstanceOrNull<IBluetoothControllerService>()?.Start();

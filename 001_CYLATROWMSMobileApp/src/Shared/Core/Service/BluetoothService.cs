@@ -29,6 +29,9 @@ namespace CYLATRO.MobileApp.Shared.Core.Service
     /// </summary>
     public interface IBluetoothService : IBluetoothBoundedDeviceEventHandler
     {
+        /// <summary>
+        /// A scan of a connected device; the app hands it on to the screen that waits for input.
+        /// </summary>
         event Action<string> InputReceived;
 
         BluetoothService.ServiceBluetoothState BluetoothState { get; set; }
@@ -159,11 +162,13 @@ namespace CYLATRO.MobileApp.Shared.Core.Service
         public void HandleDisconnectException(Exception exception)
         {
             _logger.Log(exception, "Bluetooth disconnect failed");
+            _textBroadcastService.Broadcast(TextBroadcastType.Error, exception.Message);
         }
 
         public void HandleReadDataException(Exception exception)
         {
             _logger.Log(exception, "Bluetooth read failed");
+            _textBroadcastService.Broadcast(TextBroadcastType.Error, exception.Message);
         }
 
         public void HandleInput(string input)
