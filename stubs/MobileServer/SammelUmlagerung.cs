@@ -40,6 +40,7 @@ namespace CYLATRO.WMS.MobileServer
             new StoredArtikel(1, "A-100", "Screws M4"),
             new StoredArtikel(2, "A-200", "Paint", IsChargeArtikel: true),
             new StoredArtikel(3, "A-300", "Glue", IsMhdArtikel: true),
+            new StoredArtikel(4, "A-400", "Hammer"),
         };
 
         /// <summary>
@@ -111,7 +112,7 @@ namespace CYLATRO.WMS.MobileServer
                             Menge = g.Rows.Sum(b => b.Menge),
                             g.Artikel.IsChargeArtikel,
                             g.Artikel.IsMhdArtikel,
-                            Children = g.Rows.Select(b => new { Artikel = new { g.Artikel.Key, g.Artikel.Nummer, g.Artikel.Name }, b.Menge, b.Charge, b.Mhd }),
+                            Children = g.Rows.Select(b => new { Artikel = new { g.Artikel.Key, g.Artikel.Nummer, g.Artikel.Name }, b.Menge, b.Charge, b.Mhd, g.Artikel.IsChargeArtikel, g.Artikel.IsMhdArtikel }),
                         }).ToList());
                 }
             });

@@ -107,6 +107,8 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
                     return new ContentCapacityChoicePage(contentCapacityChoice);
                 case ViewModel.SammelUmlagerung.SelectArtikelForUmlagerungsPlatzViewModel selectArtikelForUmlagerungsPlatz:
                     return new SelectArtikelForUmlagerungsPlatzPage(selectArtikelForUmlagerungsPlatz);
+                case ViewModel.Artikelzustand.ArtikelWithZustandAufWarenLagerPlatzViewModel artikelWithZustand:
+                    return new ArtikelWithZustandAufWarenLagerPlatzPage(artikelWithZustand);
                 default:
                     throw new InvalidOperationException($"No page for {viewModel?.GetType().Name}");
             }

@@ -267,6 +267,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Base
     /// A row of a preview list, showing one item.
     /// </summary>
     public abstract class PreviewModel<T> : BaseViewModel
+        where T : ArtikelAufPlatzMitMhdChargen
     {
         protected PreviewModel(IBaseViewModelParams parameters, T definedModel)
             : base(parameters)
@@ -277,6 +278,18 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Base
         public T DefinedModel { get; }
 
         public string Title { get; protected set; }
+
+        public string Details => GetDetails();
+
+        /// <summary>
+        /// Article number, name and amount, then batch and best-before date where the article has them.
+        /// </summary>
+        protected virtual string GetDetails()
+        {
+            var parts = new List<string> { DefinedModel.Artikel?.Nummer, DefinedModel.Artikel?.Name, DefinedModel.Menge.ToString("0.###"),
+                DefinedModel.IsChargeArtikel ? DefinedModel.Charge : null, DefinedModel.IsMhdArtikel ? DefinedModel.Mhd?.ToString("d") : null };
+            return string.Join(" ", parts.Where(p => !string.IsNullOrEmpty(p)));
+        }
     }
 
     public interface IArtikelWithZustandPreviewModel

@@ -1,7 +1,6 @@
 namespace CYLATRO.WMS.MobileApp.ViewModel.Generic
 {
     using System.Collections.Generic;
-    using System.Linq;
     using System.Threading;
     using System.Threading.Tasks;
     using CYLATRO.MobileApp.Shared.Core.Model;
@@ -80,14 +79,11 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Generic
             : base(parameters, artikel)
         {
             Title = artikel.Artikel?.Name;
-            Details = $"{artikel.Artikel?.Nummer} {artikel.Menge:0.###}".Trim();
             if (artikel.Artikel != null)
             {
                 imageProvider.LoadVorschauBildAsync(artikel.Artikel, ImageSize.Small).FireAndForget();
             }
         }
-
-        public string Details { get; }
 
         public string ZustandDetail { get; protected set; }
 
@@ -104,16 +100,5 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Generic
         }
 
         public T Parent { get; set; }
-
-        public string Details => GetDetails();
-
-        /// <summary>
-        /// Batch, best-before date and quantity, as far as given.
-        /// </summary>
-        protected virtual string GetDetails()
-        {
-            var parts = new List<string> { DefinedModel.Charge, DefinedModel.Mhd?.ToString("d"), DefinedModel.Menge.ToString("0.###") };
-            return string.Join(" ", parts.Where(p => !string.IsNullOrEmpty(p)));
-        }
     }
 }

@@ -10,6 +10,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Start
     using CYLATRO.WMS.MobileApp.Data.Providers.Server;
     using CYLATRO.WMS.MobileApp.Model.Berechtigung;
     using CYLATRO.WMS.MobileApp.Model.WarenLagerPlatz;
+    using CYLATRO.WMS.MobileApp.ViewModel.Artikelzustand;
     using CYLATRO.WMS.MobileApp.ViewModel.Base;
     using CYLATRO.WMS.MobileApp.ViewModel.SammelUmlagerung;
     using CYLATRO.WMS.MobileApp.ViewModel.Settings;
@@ -41,6 +42,9 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Start
             AutoStoreCommand = CreateCommand(() => ServiceProvider.GetInstance<IAutoStoreController>().ShowAutoStoreState(), "AutoStoreCommand");
             SammelUmlagerungTitle = LocalizationProvider.Localize("Start_SammelUmlagerung");
             SammelUmlagerungCommand = CreateCommand(() => SammelUmlagerung(navigationService), "SammelUmlagerungCommand");
+            ArtikelZustandTitle = LocalizationProvider.Localize("Start_ArtikelZustand");
+            ArtikelZustandCommand = CreateCommand(() => PromptLagerPlatz(ArtikelZustandTitle, "Start_ArtikelZustand_LagerPlatz",
+                warenLagerPlatz => navigationService.Push<ArtikelWithZustandAufWarenLagerPlatzViewModel>(warenLagerPlatz)), "ArtikelZustandCommand");
         }
 
         public string SettingsTitle { get; }
@@ -62,6 +66,10 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Start
         public string SammelUmlagerungTitle { get; }
 
         public RelayCommand SammelUmlagerungCommand { get; }
+
+        public string ArtikelZustandTitle { get; }
+
+        public RelayCommand ArtikelZustandCommand { get; }
 
         /// <summary>
         /// Asks for the user name, then the password, and logs in at the current server.

@@ -1,5 +1,6 @@
 namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
 {
+    using CYLATRO.WMS.MobileApp.ViewModel.Artikelzustand;
     using CYLATRO.WMS.MobileApp.ViewModel.AutoStore;
     using CYLATRO.WMS.MobileApp.ViewModel.Base;
     using CYLATRO.WMS.MobileApp.ViewModel.Components;
@@ -83,6 +84,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
             AddButton(nameof(StartViewModel.LogoutTitle), nameof(StartViewModel.LogoutCommand));
             AddButton(nameof(StartViewModel.AutoStoreTitle), nameof(StartViewModel.AutoStoreCommand));
             AddButton(nameof(StartViewModel.SammelUmlagerungTitle), nameof(StartViewModel.SammelUmlagerungCommand));
+            AddButton(nameof(StartViewModel.ArtikelZustandTitle), nameof(StartViewModel.ArtikelZustandCommand));
         }
     }
 
@@ -110,6 +112,53 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.Pages
             AddButton(nameof(SelectArtikelForUmlagerungsPlatzViewModel.KompletterPlatzButtonText), nameof(SelectArtikelForUmlagerungsPlatzViewModel.KompletterPlatzCommand));
             AddButton(nameof(SelectArtikelForUmlagerungsPlatzViewModel.OpenDruckVorlagenButtonText), nameof(SelectArtikelForUmlagerungsPlatzViewModel.OpenDruckVorlagenCommand));
         }
+    }
+
+    /// <summary>
+    /// The rows of the articles with condition: name, then condition, return detail and details, in
+    /// the condition's colour; a header row shows the article's preview picture.
+    /// </summary>
+    public class ArtikelWithZustandAufWarenLagerPlatzPage : ViewModelPage
+    {
+        public ArtikelWithZustandAufWarenLagerPlatzPage(ArtikelWithZustandAufWarenLagerPlatzViewModel viewModel)
+            : base(viewModel)
+        {
+            var list = new ListView
+            {
+                ItemTemplate = new DataTemplate(() =>
+                {
+                    var cell = Bound(new ImageCell(), TextCell.TextProperty, "Title");
+                    cell.SetBinding(TextCell.DetailProperty, new MultiBinding
+                    {
+                        Bindings = { new Binding("ZustandDetail"), new Binding("RetoureDetail"), new Binding("Details") },
+                        StringFormat = "{0} {1} {2}",
+                    });
+                    cell.SetBinding(TextCell.TextColorProperty, "Color", converter: new FuncConverter(color => color == null ? Color.Default : Color.FromHex((string)color)));
+                    cell.SetBinding(ImageCell.ImageSourceProperty, "DefinedModel.Artikel.Bild", converter: new FuncConverter(bild =>
+                        bild is Model.Image.Image image ? ImageSource.FromStream(() => new System.IO.MemoryStream(image.Data)) : null));
+                    return cell;
+                })
+            };
+            list.SetBinding(ListView.ItemsSourceProperty, "ArtikelList.Items");
+            Add(list);
+        }
+    }
+
+    /// <summary>
+    /// A one-way binding converter from a function.
+    /// </summary>
+    public class FuncConverter : IValueConverter
+    {
+        private readonly System.Func<object, object> _convert;
+
+        public FuncConverter(System.Func<object, object> convert)
+        {
+            _convert = convert;
+        }
+
+        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) => _convert(value);
+
+        public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) => throw new System.NotSupportedException();
     }
 
     public class AutoStoreStatePage : ViewModelPage
