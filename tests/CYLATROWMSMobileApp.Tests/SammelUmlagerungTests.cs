@@ -13,7 +13,7 @@ namespace CYLATROWMSMobileApp.Tests
     public class SammelUmlagerungTests
     {
         [Fact]
-        public async Task ArticleAndAmount_MoveToTheRelocationPlace_ArticleNotOnTheSourcePlace_GivesAnErrorAndBooksNothing()
+        public async Task ArticleAndAmount_MoveToTheRelocationPlace_ArticleNotOnTheSourcePlace_GivesAnErrorAndBooksNothing_ScanMovesABestBeforeArticle()
         {
             var root = await StandInServer.StartAppAndLoginAsync();
             var screen = await OpenAsync(root, "A-01-01", "UML-01");
@@ -30,6 +30,10 @@ namespace CYLATROWMSMobileApp.Tests
             await StandInServer.WaitAsync(() => ConsoleTextBroadcaster.Broadcasts.Last().Type == TextBroadcastType.Error);
             Assert.Equal("No single article found for A-200", ConsoleTextBroadcaster.Broadcasts.Last().Text);
             Assert.Equal(0, Menge(10, 2));
+
+            // A scan goes into the entry; the best-before article passes, as this screen switches the licence check off.
+            await StandInServer.AnswerPromptsAsync(() => screen.HandleBluetoothInput("A-300"), () => Menge(10, 3) == 1, "1");
+            Assert.Equal(1, Menge(10, 3));
         }
 
         [Fact]

@@ -2,7 +2,6 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
 {
     using System;
     using System.Collections.Generic;
-    using System.Linq;
     using System.Net.Http;
     using System.Threading;
     using System.Threading.Tasks;
