@@ -37,12 +37,17 @@ namespace CYLATROWMSMobileApp.Tests
         }
 
         [Fact]
-        public async Task WholePlace_IsEnabledWithTheRightAndMovesEveryArticle_WithoutTheRightItStaysDisabled()
+        public async Task WholePlace_IsEnabledWithTheRightAndMovesEveryArticle_WithoutTheRightItStaysDisabled_UnknownPlaceGivesTheServersError()
         {
             var guest = await OpenAsync(await StandInServer.StartAppAndLoginAsync("gast", "gast"), "A-01-02", "UML-02");
             Assert.False(guest.KompletterPlatzCommand.CanExecute(null));
 
-            var screen = await OpenAsync(await StandInServer.StartAppAndLoginAsync(), "A-01-02", "UML-02");
+            var root = await StandInServer.StartAppAndLoginAsync();
+            await StandInServer.AnswerPromptsAsync(() => ((StartViewModel)root.CurrentPage.BindingContext).SammelUmlagerungCommand.Execute(null),
+                () => ConsoleTextBroadcaster.Broadcasts.Last().Type == TextBroadcastType.Error, "X-99");
+            Assert.Equal("The storage place X-99 is unknown.", ConsoleTextBroadcaster.Broadcasts.Last().Text);
+
+            var screen = await OpenAsync(root, "A-01-02", "UML-02");
             Assert.True(screen.KompletterPlatzCommand.CanExecute(null));
             screen.KompletterPlatzCommand.Execute(null);
             await StandInServer.WaitAsync(() => Menge(2, 1) + Menge(2, 2) == 0);
