@@ -60,7 +60,7 @@ namespace CYLATRO.WMS.MobileServer
         /// </summary>
         public void Umlagern(IEnumerable<Bestand> rows, int zielPlatzKey, decimal menge)
         {
-            foreach (var row in rows.Where(r => r.Menge > 0).ToList())
+            foreach (var row in rows.ToList())
             {
                 if (menge == 0)
                 {

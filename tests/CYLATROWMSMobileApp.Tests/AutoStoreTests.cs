@@ -36,9 +36,7 @@ namespace CYLATROWMSMobileApp.Tests
             ((StartViewModel)root.CurrentPage.BindingContext).AutoStoreCommand.Execute(null);
             FormsPlatform.Enable(root.Navigation.ModalStack.Single());
             var state = (AutoStoreStateViewModel)root.Navigation.ModalStack.Single().BindingContext;
-            var subscriber = new object();
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName, (page, args) => args.SetResult(args.Buttons.First()));
-            try
+            await StandInServer.AnswerChoicesAsync(async () =>
             {
                 state.ChangePortCommand.Execute(null);
                 await StandInServer.WaitAsync(() => state.PortModeValue == "Open");
@@ -48,11 +46,7 @@ namespace CYLATROWMSMobileApp.Tests
                 await StandInServer.WaitAsync(() => state.BinModeValue == "Port" && state.OpenDruckVorlagenForBinCommand.CanExecute(null));
                 state.OpenDruckVorlagenForBinCommand.Execute(null);
                 await StandInServer.WaitAsync(() => StandInServer.State.PrintJobs.Contains((1, int.Parse(state.BinValue))));
-            }
-            finally
-            {
-                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName);
-            }
+            }, options => options.First());
 
             state.CloseBinCommand.Execute(null);
             await StandInServer.WaitAsync(() => root.Navigation.ModalStack.Count == 2);
@@ -74,17 +68,11 @@ namespace CYLATROWMSMobileApp.Tests
             ((StartViewModel)root.CurrentPage.BindingContext).AutoStoreCommand.Execute(null);
             FormsPlatform.Enable(root.Navigation.ModalStack.Single());
             var state = (AutoStoreStateViewModel)root.Navigation.ModalStack.Single().BindingContext;
-            var subscriber = new object();
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName, (page, args) => args.SetResult(args.Buttons.Last()));
-            try
+            await StandInServer.AnswerChoicesAsync(async () =>
             {
                 state.ChangePortCommand.Execute(null);
                 await StandInServer.WaitAsync(() => state.PortValue == "2");
-            }
-            finally
-            {
-                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName);
-            }
+            }, options => options.Last());
             settings.RememberAutoStorePort = true;
             Assert.Equal(2, settings.AutoStorePortId);
 

@@ -20,10 +20,10 @@ namespace CYLATROWMSMobileApp.Tests
             var before = Menge(10, 1);
 
             screen.ArtikelEingabe.Input = "A-100";
-            await StandInServer.AnswerPromptsAsync(() => screen.SubmitArtikelCommand.Execute(null), () => Menge(10, 1) != before, "4");
+            await StandInServer.AnswerPromptsAsync(() => screen.SubmitArtikelCommand.Execute(null),
+                () => ConsoleTextBroadcaster.Broadcasts.Last() == (TextBroadcastType.Success, "4 x A-100 moved to UML-01"), "4");
             Assert.Equal(before + 4, Menge(10, 1));
             Assert.Equal(6, Menge(1, 1));
-            Assert.Equal((TextBroadcastType.Success, "4 x A-100 moved to UML-01"), ConsoleTextBroadcaster.Broadcasts.Last());
 
             screen.ArtikelEingabe.Input = "A-200";
             screen.SubmitArtikelCommand.Execute(null);
@@ -37,7 +37,7 @@ namespace CYLATROWMSMobileApp.Tests
         }
 
         [Fact]
-        public async Task WholePlace_IsEnabledWithTheRightAndMovesEveryArticle_WithoutTheRightItStaysDisabled_UnknownPlaceGivesTheServersError()
+        public async Task WholePlace_IsEnabledWithTheRightAndMovesEveryArticle_WithoutTheRightItStaysDisabled_UnknownPlaceGivesTheServersError_SourcePlaceLabelIsPrinted()
         {
             var guest = await OpenAsync(await StandInServer.StartAppAndLoginAsync("gast", "gast"), "A-01-02", "UML-02");
             Assert.False(guest.KompletterPlatzCommand.CanExecute(null));
@@ -49,6 +49,12 @@ namespace CYLATROWMSMobileApp.Tests
 
             var screen = await OpenAsync(root, "A-01-02", "UML-02");
             Assert.True(screen.KompletterPlatzCommand.CanExecute(null));
+            await StandInServer.AnswerChoicesAsync(async () =>
+            {
+                await StandInServer.WaitAsync(() => screen.OpenDruckVorlagenCommand.CanExecute(null));
+                screen.OpenDruckVorlagenCommand.Execute(null);
+                await StandInServer.WaitAsync(() => StandInServer.State.PrintJobs.Contains((1, 2)));
+            }, options => options.First());
             screen.KompletterPlatzCommand.Execute(null);
             await StandInServer.WaitAsync(() => Menge(2, 1) + Menge(2, 2) == 0);
             Assert.Equal((5, 5), (Menge(11, 1), Menge(11, 2)));

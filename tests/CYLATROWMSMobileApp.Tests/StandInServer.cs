@@ -72,6 +72,23 @@ namespace CYLATROWMSMobileApp.Tests
         }
 
         /// <summary>
+        /// Runs the steps while every choice list (action sheet) is answered with the option choose picks.
+        /// </summary>
+        public static async Task AnswerChoicesAsync(Func<Task> steps, Func<IEnumerable<string>, string> choose)
+        {
+            var subscriber = new object();
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName, (page, args) => args.SetResult(choose(args.Buttons)));
+            try
+            {
+                await steps();
+            }
+            finally
+            {
+                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(subscriber, Page.ActionSheetSignalName);
+            }
+        }
+
+        /// <summary>
         /// Runs the action, answers its prompts in order and waits until ended() holds (at most 10 s).
         /// </summary>
         public static async Task AnswerPromptsAsync(Action action, Func<bool> ended, params string[] answers)
