@@ -64,14 +64,11 @@ namespace CYLATRO.WMS.MobileServer
                 var capacity = body.RootElement.TryGetProperty("Capacity", out var value) && value.ValueKind == JsonValueKind.Number ? value.GetDecimal() : (decimal?)null;
                 if (!state.BinsAtPorts.TryGetValue(PortOf(context), out var bin))
                 {
-                    context.Response.Headers["ErrorMessage"] = "No bin stands at the port.";
-                    return Results.BadRequest();
+                    return Error(context, "No bin stands at the port.");
                 }
                 if (capacity == null && !state.BinContents.ContainsKey(bin.BinId))
                 {
-                    context.Response.Headers["ErrorId"] = "AutoStore_ContentCodeMissing";
-                    context.Response.Headers["ErrorMessage"] = "The content of the bin is unknown.";
-                    return Results.BadRequest();
+                    return Error(context, "The content of the bin is unknown.", "AutoStore_ContentCodeMissing");
                 }
                 state.BinContents[bin.BinId] = capacity ?? state.BinContents[bin.BinId];
                 state.BinsAtPorts.TryRemove(PortOf(context), out _);

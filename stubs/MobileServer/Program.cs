@@ -115,6 +115,19 @@ namespace CYLATRO.WMS.MobileServer
             return app;
         }
 
+        /// <summary>
+        /// A refusal as the client reads it: 400 with the message (and error id) in headers.
+        /// </summary>
+        private static IResult Error(HttpContext context, string message, string errorId = null)
+        {
+            if (errorId != null)
+            {
+                context.Response.Headers["ErrorId"] = errorId;
+            }
+            context.Response.Headers["ErrorMessage"] = message;
+            return Results.BadRequest();
+        }
+
         // Each area's endpoints live in a file of their own (Images.cs, AutoStore.cs, ...).
         static partial void MapImages(WebApplication app, MobileServerState state);
 

@@ -82,12 +82,6 @@ namespace CYLATRO.WMS.MobileServer
 
     public static partial class MobileServerProgram
     {
-        private static IResult Error(HttpContext context, string message)
-        {
-            context.Response.Headers["ErrorMessage"] = message;
-            return Results.BadRequest();
-        }
-
         static partial void MapSammelUmlagerung(WebApplication app, MobileServerState state)
         {
             app.MapGet("/lagerplaetze", (HttpContext context, string name) =>

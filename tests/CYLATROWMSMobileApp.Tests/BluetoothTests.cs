@@ -1,6 +1,5 @@
 namespace CYLATROWMSMobileApp.Tests
 {
-    using System;
     using System.Linq;
     using System.Threading.Tasks;
     using CYLATRO.MobileApp.Shared.Core;
@@ -29,28 +28,19 @@ namespace CYLATROWMSMobileApp.Tests
         private static ConsoleBluetoothBoundedDevice Scanner(string name)
             => Bluetooth.BoundedDeviceList.OfType<ConsoleBluetoothBoundedDevice>().Single(d => d.DeviceDescription.Name == name);
 
-        private static async Task Until(Func<bool> done, int seconds = 2)
-        {
-            for (var i = 0; i < seconds * 50 && !done(); i++)
-            {
-                await Task.Delay(20);
-            }
-            Assert.True(done());
-        }
-
         [Fact]
         public async Task Start_ConnectsTheOneScanner_RemembersIt_AScanReachesTheScreenWaitingForInput()
         {
             _app.SendStart();
             var scanner = Scanner("Scanner 1");
-            await Until(() => scanner.ConnectionState == DeviceConnectionState.Connected);
+            await StandInServer.WaitAsync(() => scanner.ConnectionState == DeviceConnectionState.Connected);
             Assert.Equal(scanner.DeviceDescription, SettingsData.LatestBluetoothDevice);
 
             AutoStoreBinContent content = null;
             ServiceProvider.Instance.GetInstance<IAutoStoreController>().ShowContentCapacityChoice(c => content = c);
             scanner.Send("3/");
             scanner.Send("4\r");
-            await Until(() => content != null);
+            await StandInServer.WaitAsync(() => content != null);
             Assert.Equal(0.75m, content.Capacity);
         }
 
@@ -66,7 +56,7 @@ namespace CYLATROWMSMobileApp.Tests
 
             SettingsData.LatestBluetoothDevice = new BluetoothDeviceDescription("console-scanner-2", "Scanner 2");
             _app.SendResume();
-            await Until(() => Scanner("Scanner 2").ConnectionState == DeviceConnectionState.Connected);
+            await StandInServer.WaitAsync(() => Scanner("Scanner 2").ConnectionState == DeviceConnectionState.Connected);
             Assert.Equal(DeviceConnectionState.Disconnected, Scanner("Scanner 1").ConnectionState);
         }
 
@@ -75,14 +65,14 @@ namespace CYLATROWMSMobileApp.Tests
         {
             _app.SendStart();
             var scanner = Scanner("Scanner 1");
-            await Until(() => scanner.ConnectionState == DeviceConnectionState.Connected);
+            await StandInServer.WaitAsync(() => scanner.ConnectionState == DeviceConnectionState.Connected);
 
             SettingsData.BluetoothAutoConnectionEnabled = false;
             Assert.Equal(DeviceConnectionState.Disconnected, scanner.ConnectionState);
             Assert.False(Bluetooth.IsThereAConnectedDevice());
 
             SettingsData.BluetoothAutoConnectionEnabled = true;
-            await Until(() => scanner.ConnectionState == DeviceConnectionState.Connected);
+            await StandInServer.WaitAsync(() => scanner.ConnectionState == DeviceConnectionState.Connected);
         }
 
         [Fact]
@@ -95,11 +85,11 @@ namespace CYLATROWMSMobileApp.Tests
             var before = ConsoleTextBroadcaster.Broadcasts.Count;
 
             SettingsData.BluetoothAutoConnectionEnabled = true;
-            await Until(() => ConsoleTextBroadcaster.Broadcasts.Skip(before).Contains((TextBroadcastType.Error, "Scanner could not be connected")));
+            await StandInServer.WaitAsync(() => ConsoleTextBroadcaster.Broadcasts.Skip(before).Contains((TextBroadcastType.Error, "Scanner could not be connected")));
             Assert.Equal(DeviceConnectionState.Disconnected, scanner.ConnectionState);
 
             scanner.ConnectFailure = null;
-            await Until(() => scanner.ConnectionState == DeviceConnectionState.Connected, 10);
+            await StandInServer.WaitAsync(() => scanner.ConnectionState == DeviceConnectionState.Connected, 10);
         }
     }
 }

@@ -58,15 +58,6 @@ namespace CYLATROWMSMobileApp.Tests
             MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
         }
 
-        private static async Task Until(Func<bool> done)
-        {
-            for (var i = 0; i < 100 && !done(); i++)
-            {
-                await Task.Delay(20);
-            }
-            Assert.True(done());
-        }
-
         private ViewSettingsViewModel OpenViewSettings()
         {
             Settings.ViewCommand.Execute(null);
@@ -81,7 +72,7 @@ namespace CYLATROWMSMobileApp.Tests
 
             Settings.VersionCommand.Execute(null);
 
-            await Until(() => info.Clipboard != null);
+            await StandInServer.WaitAsync(() => info.Clipboard != null);
             Assert.Equal(("Core version", info.GetCoreLibraryVersion(), "Copy", "Close"),
                 (_alerts[0].Title, _alerts[0].Message, _alerts[0].Accept, _alerts[0].Cancel));
             Assert.Equal(info.GetCoreLibraryVersion(), info.Clipboard);
@@ -103,7 +94,7 @@ namespace CYLATROWMSMobileApp.Tests
             ServiceProvider.Instance.GetInstance<ILogger>().Log("scanner line {0}", 42);
 
             Settings.LogCommand.Execute(null);
-            await Until(() => _alerts.Count == 1);
+            await StandInServer.WaitAsync(() => _alerts.Count == 1);
             Settings.ThirdPartyLicensesCommand.Execute(null);
             Settings.FeedbackCommand.Execute(null);
 
@@ -150,7 +141,7 @@ namespace CYLATROWMSMobileApp.Tests
             {
                 var count = view.QuickButtonItems.Count;
                 view.AddQuickButtonCommand.Execute(null);
-                await Until(() => view.QuickButtonItems.Count == count + 1);
+                await StandInServer.WaitAsync(() => view.QuickButtonItems.Count == count + 1);
             }
 
             Assert.Equal(new[] { "Article info", "Clear stock", "Keep stock", "Skip", "Boxes" }, _choices[0].Buttons);
@@ -180,14 +171,14 @@ namespace CYLATROWMSMobileApp.Tests
             SettingsData.SaveQuickButtons(new[] { new QuickButton { Type = QuickButtonPickProzess.KeepStock }, new QuickButton { Type = QuickButtonPickProzess.Skip } });
 
             view.EditQuickButtonItem.Execute(view.QuickButtonItems[0]);
-            await Until(() => view.QuickButtonItems[0].Title == string.Empty);
+            await StandInServer.WaitAsync(() => view.QuickButtonItems[0].Title == string.Empty);
             Assert.Equal(new[] { "Hide text", "Remove" }, _choices[0].Buttons);
             Assert.Equal("DropdownMenu.stackStay-24px", view.QuickButtonItems[0].Icon);
             Assert.False(SettingsData.QuickButtons[0].TextVisible);
 
             ChoiceAnswer = buttons => buttons.Last();
             view.EditQuickButtonItem.Execute(view.QuickButtonItems[1]);
-            await Until(() => view.QuickButtonItems.Count == 1);
+            await StandInServer.WaitAsync(() => view.QuickButtonItems.Count == 1);
             Assert.Equal(QuickButtonPickProzess.KeepStock, SettingsData.QuickButtons.Single().Type);
         }
     }

@@ -60,11 +60,11 @@ namespace CYLATROWMSMobileApp.Tests
         }
 
         /// <summary>
-        /// Waits until the condition holds (at most 5 s) and asserts it.
+        /// Waits until the condition holds (at most the given seconds) and asserts it.
         /// </summary>
-        public static async Task WaitAsync(Func<bool> condition)
+        public static async Task WaitAsync(Func<bool> condition, int seconds = 5)
         {
-            for (var i = 0; i < 100 && !condition(); i++)
+            for (var i = 0; i < seconds * 20 && !condition(); i++)
             {
                 await Task.Delay(50);
             }

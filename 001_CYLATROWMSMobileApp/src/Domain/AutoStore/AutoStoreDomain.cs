@@ -17,33 +17,6 @@ namespace CYLATRO.WMS.MobileApp.Domain
     using Newtonsoft.Json;
 
     /// <summary>
-    /// A server call that reports when it runs and when it fails.
-    /// </summary>
-    public class ServiceRequest : IServiceRequest
-    {
-        public event Action<bool> OnIsRefreshingChanged;
-
-        public event Action<Exception> OnThrewException;
-
-        public async Task RunAsync(Func<Task> call)
-        {
-            OnIsRefreshingChanged?.Invoke(true);
-            try
-            {
-                await call();
-            }
-            catch (Exception exception)
-            {
-                OnThrewException?.Invoke(exception);
-            }
-            finally
-            {
-                OnIsRefreshingChanged?.Invoke(false);
-            }
-        }
-    }
-
-    /// <summary>
     /// Opens the AutoStore popups.
     /// </summary>
     public class AutoStoreController : IAutoStoreController

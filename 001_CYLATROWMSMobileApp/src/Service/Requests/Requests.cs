@@ -2,6 +2,7 @@ namespace CYLATRO.WMS.MobileApp.Service.Requests
 {
     using System;
     using System.Collections.Generic;
+    using System.Threading.Tasks;
     using CYLATRO.WMS.MobileApp.Model.Artikel;
 
     /// <summary>
@@ -12,6 +13,33 @@ namespace CYLATRO.WMS.MobileApp.Service.Requests
         event Action<bool> OnIsRefreshingChanged;
 
         event Action<Exception> OnThrewException;
+    }
+
+    /// <summary>
+    /// A server call that reports when it runs and when it fails.
+    /// </summary>
+    public class ServiceRequest : IServiceRequest
+    {
+        public event Action<bool> OnIsRefreshingChanged;
+
+        public event Action<Exception> OnThrewException;
+
+        public async Task RunAsync(Func<Task> call)
+        {
+            OnIsRefreshingChanged?.Invoke(true);
+            try
+            {
+                await call();
+            }
+            catch (Exception exception)
+            {
+                OnThrewException?.Invoke(exception);
+            }
+            finally
+            {
+                OnIsRefreshingChanged?.Invoke(false);
+            }
+        }
     }
 
     /// <summary>

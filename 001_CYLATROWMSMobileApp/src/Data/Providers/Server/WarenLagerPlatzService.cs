@@ -6,11 +6,9 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
     using System.Threading;
     using System.Threading.Tasks;
     using CYLATRO.WMS.Mobile.Contracts.TransferObjects.Artikel;
-    using CYLATRO.WMS.MobileApp.Domain;
     using CYLATRO.WMS.MobileApp.Model.Artikel;
     using CYLATRO.WMS.MobileApp.Model.WarenLagerPlatz;
     using CYLATRO.WMS.MobileApp.Service.Requests;
-    using Newtonsoft.Json;
 
     /// <summary>
     /// The server's storage places.
@@ -29,51 +27,24 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
         {
             return GetObjectAsync<WarenLagerPlatz, WarenLagerPlatz>(cancellationToken, "lagerplaetze?name=" + Uri.EscapeDataString(name));
         }
-    }
 
-    /// <summary>
-    /// The articles on the storage place PlatzId, all of them or those matching Keyword.
-    /// </summary>
-    public class GetAllArtikelAufWarenLagerPlatzServiceRequest : ServiceRequest, IGetAllArtikelAufWarenLagerPlatzByKeywordServiceRequest
-    {
-        private readonly IHttpRestClient _restClient;
-
-        public GetAllArtikelAufWarenLagerPlatzServiceRequest(IHttpRestClient restClient)
+        /// <summary>
+        /// The articles on the storage place, all of them or those matching the keyword (when not null).
+        /// </summary>
+        public Task<List<ArtikelAufPlatzMitMhdChargen>> GetArtikelAsync(CancellationToken cancellationToken, int platzId, string keyword)
         {
-            _restClient = restClient;
+            return GetListAsync<ArtikelAufPlatzMitMhdChargen, ArtikelAufPlatzMitMhdChargen>(cancellationToken,
+                $"lagerplaetze/{platzId}/artikel" + (keyword == null ? string.Empty : "?keyword=" + Uri.EscapeDataString(keyword)));
         }
 
-        public int PlatzId { get; set; }
-
-        public string Keyword { get; set; }
-
-        public async Task<List<ArtikelAufPlatzMitMhdChargen>> LoadAsync(CancellationToken cancellationToken)
+        /// <summary>
+        /// The articles on the storage place by condition, with their return details.
+        /// </summary>
+        public async Task<List<ArtikelWithZustandAufWarenLagerPlatzItem>> GetArtikelWithZustandAsync(CancellationToken cancellationToken, int platzId)
         {
-            var path = $"lagerplaetze/{PlatzId}/artikel" + (Keyword == null ? string.Empty : "?keyword=" + Uri.EscapeDataString(Keyword));
-            var response = await _restClient.SendJsonRequestMessageAsync(cancellationToken, path, System.Net.Http.HttpMethod.Get).ConfigureAwait(false);
-            return JsonConvert.DeserializeObject<List<ArtikelAufPlatzMitMhdChargen>>(response?.Content ?? string.Empty) ?? new List<ArtikelAufPlatzMitMhdChargen>();
-        }
-    }
-
-    /// <summary>
-    /// The articles on the storage place PlatzId by condition, with their return details.
-    /// </summary>
-    public class GetAllArtikelWithZustandAufWarenLagerPlatzServiceRequest : ServiceRequest, Service.IArtikelAufPlatzMitMhdChargenServiceListRequest<ArtikelWithZustandAufWarenLagerPlatzItem>
-    {
-        private readonly IHttpRestClient _restClient;
-
-        public GetAllArtikelWithZustandAufWarenLagerPlatzServiceRequest(IHttpRestClient restClient)
-        {
-            _restClient = restClient;
-        }
-
-        public int PlatzId { get; set; }
-
-        public async Task<List<ArtikelWithZustandAufWarenLagerPlatzItem>> LoadAsync(CancellationToken cancellationToken)
-        {
-            var response = await _restClient.SendJsonRequestMessageAsync(cancellationToken, $"lagerplaetze/{PlatzId}/artikelzustand", System.Net.Http.HttpMethod.Get).ConfigureAwait(false);
-            var dtos = JsonConvert.DeserializeObject<List<MobileArtikelWithZustandAufWarenLagerPlatzItemDto>>(response?.Content ?? string.Empty);
-            return dtos?.Select(ToModel).ToList() ?? new List<ArtikelWithZustandAufWarenLagerPlatzItem>();
+            var dtos = await GetListAsync<MobileArtikelWithZustandAufWarenLagerPlatzItemDto, MobileArtikelWithZustandAufWarenLagerPlatzItemDto>(cancellationToken,
+                $"lagerplaetze/{platzId}/artikelzustand").ConfigureAwait(false);
+            return dtos.Select(ToModel).ToList();
         }
 
         /// <summary>
@@ -84,6 +55,48 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
             var item = DataMapper.Map<ArtikelWithZustandAufWarenLagerPlatzItem>(dto);
             item.Children = dto.Children.Select(ToModel).ToList<ArtikelAufPlatzMitMhdChargen>();
             return item;
+        }
+    }
+
+    /// <summary>
+    /// The articles on the storage place PlatzId, all of them or those matching Keyword.
+    /// </summary>
+    public class GetAllArtikelAufWarenLagerPlatzServiceRequest : ServiceRequest, IGetAllArtikelAufWarenLagerPlatzByKeywordServiceRequest
+    {
+        private readonly WarenLagerPlatzService _warenLagerPlatzService;
+
+        public GetAllArtikelAufWarenLagerPlatzServiceRequest(WarenLagerPlatzService warenLagerPlatzService)
+        {
+            _warenLagerPlatzService = warenLagerPlatzService;
+        }
+
+        public int PlatzId { get; set; }
+
+        public string Keyword { get; set; }
+
+        public Task<List<ArtikelAufPlatzMitMhdChargen>> LoadAsync(CancellationToken cancellationToken)
+        {
+            return _warenLagerPlatzService.GetArtikelAsync(cancellationToken, PlatzId, Keyword);
+        }
+    }
+
+    /// <summary>
+    /// The articles on the storage place PlatzId by condition, with their return details.
+    /// </summary>
+    public class GetAllArtikelWithZustandAufWarenLagerPlatzServiceRequest : ServiceRequest, Service.IArtikelAufPlatzMitMhdChargenServiceListRequest<ArtikelWithZustandAufWarenLagerPlatzItem>
+    {
+        private readonly WarenLagerPlatzService _warenLagerPlatzService;
+
+        public GetAllArtikelWithZustandAufWarenLagerPlatzServiceRequest(WarenLagerPlatzService warenLagerPlatzService)
+        {
+            _warenLagerPlatzService = warenLagerPlatzService;
+        }
+
+        public int PlatzId { get; set; }
+
+        public Task<List<ArtikelWithZustandAufWarenLagerPlatzItem>> LoadAsync(CancellationToken cancellationToken)
+        {
+            return _warenLagerPlatzService.GetArtikelWithZustandAsync(cancellationToken, PlatzId);
         }
     }
 }
