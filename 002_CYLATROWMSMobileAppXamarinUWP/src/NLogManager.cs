@@ -8,6 +8,7 @@ using NLog.Layouts;
 using NLog.Targets;
 using NLog.Targets.Wrappers;
 using Windows.Storage;
+using ILogger = CYLATRO.MobileApp.Shared.Core.Logging.ILogger;
 
 namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
 {

@@ -118,7 +118,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
 
         /// <summary>
         /// Loading is set before the watcher starts, so EnumerationCompleted can only move it on to
-        /// Available afterwards.
+        /// Loaded afterwards.
         /// </summary>
         public void Start()
         {

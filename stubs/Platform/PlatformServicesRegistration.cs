@@ -180,8 +180,8 @@ namespace CYLATRO.WMS.MobileApp.Platform
     }
 
     /// <summary>
-    /// Stands in for the head's application info: a phone-sized window (resized by Resize, as a
-    /// head's window is), the machine's name as the device, and a clipboard held in memory.
+    /// Stands in for the head's application info: a phone-sized window (until the app's main page
+    /// is laid out at another size), the machine's name as the device, and a clipboard held in memory.
     /// </summary>
     public class ConsoleApplicationInfo : CYLATRO.MobileApp.Shared.Xamarin.XamarinApplicationInfo
     {
@@ -192,8 +192,6 @@ namespace CYLATRO.WMS.MobileApp.Platform
         }
 
         public string Clipboard { get; private set; }
-
-        public void Resize(Size size) => WindowSize = size;
 
         public override string GetDisplayVersion() => GetTechnicalVersion();
 

@@ -12,7 +12,6 @@ namespace CYLATROWMSMobileApp.Tests
     using CYLATRO.WMS.MobileApp.Data.Services;
     using CYLATRO.WMS.MobileApp.Model.Artikel;
     using CYLATRO.WMS.MobileApp.Model.Image;
-    using CYLATRO.WMS.MobileApp.Platform;
     using CYLATRO.WMS.MobileApp.Service;
     using Xunit;
 
@@ -60,12 +59,12 @@ namespace CYLATROWMSMobileApp.Tests
         }
 
         [Fact]
-        public async Task ImageProvider_LoadsThePreviewOnce_SizedByTheWindow_AndAgainAfterAResize()
+        public async Task ImageProvider_LoadsThePreviewOnce_SizedByTheWindow_AndAgainAfterTheMainPageIsResized()
         {
-            await StandInServer.StartAppAndLoginAsync();
+            var root = await StandInServer.StartAppAndLoginAsync();
             var image = await Get<IImageService>().AddImageToArtikelAsync(CancellationToken.None, 83, new FileImage { Data = Png(10, 10) }, 0, 0, Guid.NewGuid());
             var provider = Get<IImageProvider>();
-            var applicationInfo = (ConsoleApplicationInfo)Get<IApplicationInfo>();
+            var applicationInfo = Get<IApplicationInfo>();
             var artikel = new Artikel { Key = 83 };
             var changed = 0;
             artikel.PropertyChanged += (sender, args) => changed++;
@@ -77,9 +76,10 @@ namespace CYLATROWMSMobileApp.Tests
             Assert.Equal(1, await RequestsAsync("images/vorschau/artikel/83?size=1&maxWidth=1080&maxHeight=1920"));
 
             applicationInfo.ScreenDensity = 1.5f;
-            applicationInfo.Resize(new Size(333, 500));
+            root.Layout(new Xamarin.Forms.Rectangle(0, 0, 400, 700));
             await provider.LoadVorschauBildAsync(new Artikel { Key = 83 }, ImageSize.Medium);
-            Assert.Equal(1, await RequestsAsync("images/vorschau/artikel/83?size=1&maxWidth=499&maxHeight=750"));
+            Assert.Equal(new Size(400, 700), applicationInfo.WindowSize);
+            Assert.Equal(1, await RequestsAsync("images/vorschau/artikel/83?size=1&maxWidth=600&maxHeight=1050"));
         }
 
         [Fact]

@@ -26,6 +26,14 @@ namespace CYLATRO.WMS.MobileApp.Xamarin
             InitializeComponent();
             RegisterServices(ServiceProvider.Instance);
             MainPage = ServiceProvider.Instance.GetInstance<NavigationService>().CreateMainPage<StartViewModel>();
+            // The main page's size is the window's, which sizes the preview pictures.
+            MainPage.SizeChanged += (sender, args) =>
+            {
+                if (ServiceProvider.Instance.GetInstance<IApplicationInfo>() is XamarinApplicationInfo applicationInfo)
+                {
+                    applicationInfo.WindowSize = new System.Drawing.Size((int)MainPage.Width, (int)MainPage.Height);
+                }
+            };
             // A scan goes to the screen on top, whose view model handles it on the main thread.
             ServiceProvider.Instance.GetInstance<IBluetoothService>().InputReceived += input =>
                 (ServiceProvider.Instance.GetInstance<NavigationService>().CurrentPage?.BindingContext as PageViewModel)?.HandleBluetoothInput(input);

@@ -17,10 +17,13 @@ namespace CYLATRO.MobileApp.Shared.Xamarin
 
         public float ScreenDensity { get; set; } = 1;
 
+        /// <summary>
+        /// Set by the app from its main page's size (and by a head that knows its window).
+        /// </summary>
         public Size WindowSize
         {
             get => _windowSize;
-            protected set
+            set
             {
                 if (_windowSize != value)
                 {
