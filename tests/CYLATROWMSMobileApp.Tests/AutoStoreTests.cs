@@ -2,6 +2,7 @@ namespace CYLATROWMSMobileApp.Tests
 {
     using System.Linq;
     using System.Threading.Tasks;
+    using CYLATRO.MobileApp.Shared.Core;
     using CYLATRO.MobileApp.Shared.Xamarin;
     using CYLATRO.WMS.MobileApp.Core;
     using CYLATRO.WMS.MobileApp.Platform;
@@ -61,7 +62,7 @@ namespace CYLATROWMSMobileApp.Tests
         }
 
         [Fact]
-        public async Task RememberPort_StoresIt_EvaluateAndClose_RefusesFiveQuarters_TappingTwoQuartersClosesWithAHalf()
+        public async Task RememberPort_StoresIt_EvaluateAndClose_RefusesFiveQuarters_TappingTwoQuartersClosesWithAHalf_RefusedRequestIsReported()
         {
             var root = await StandInServer.StartAppAndLoginAsync();
             var settings = ServiceProvider.Instance.GetInstance<ISettingsData>();
@@ -89,6 +90,10 @@ namespace CYLATROWMSMobileApp.Tests
             choice.SelectedContentCapacity = choice.ContentCapacitys.Single(c => c.Title == "2/4");
             await StandInServer.WaitAsync(() => state.BinValue == "Bin empty");
             Assert.Equal(0.5m, StandInServer.State.BinContents[binId]);
+
+            StandInServer.State.Tokens.Clear();
+            state.RequestBinCommand.Execute(null);
+            await StandInServer.WaitAsync(() => ConsoleTextBroadcaster.Broadcasts.Last() == (TextBroadcastType.Error, "Unauthorized"));
         }
     }
 }

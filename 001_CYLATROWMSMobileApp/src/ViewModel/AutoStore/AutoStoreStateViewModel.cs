@@ -33,7 +33,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.AutoStore
     {
         /// <summary>
         /// Two separate progress dialog ids: the first appears only for state refreshes the user
-        /// starts, the second follows close requests, so dismissing one does not hide the other.
+        /// starts, the second follows bin and close requests, so dismissing one does not hide the other.
         /// </summary>
         private const string UpdateStateProgressDialogId = nameof(AutoStoreStateViewModel) + ".UpdateStateProgress";
         private const string ProgressDialogId = nameof(AutoStoreStateViewModel) + ".Progress";
@@ -226,6 +226,8 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.AutoStore
             this._autoStoreDomain.AutoStoreState.PropertyChanged += this.AutoStoreState_PropertyChanged;
             this._autoStoreDomain.GetPortStateServiceRequest.OnIsRefreshingChanged += this.PortState_OnIsRefreshingChanged;
             this._autoStoreDomain.GetPortStateServiceRequest.OnThrewException += this.ExceptionHandler.HandleException;
+            this._autoStoreDomain.RequestBinServiceRequest.OnIsRefreshingChanged += this.AutoStore_OnIsRefreshingChanged;
+            this._autoStoreDomain.RequestBinServiceRequest.OnThrewException += this.ExceptionHandler.HandleException;
             this._autoStoreDomain.CloseBinServiceRequest.OnIsRefreshingChanged += this.AutoStore_OnIsRefreshingChanged;
             // Close failures go through CloseBin_OnThrewException rather than the general handler,
             // so that a missing content code can turn into the fill level prompt.
@@ -304,7 +306,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.AutoStore
         }
 
         /// <summary>
-        /// Shows or hides the close progress dialog to follow the request's refreshing flag.
+        /// Shows or hides the bin and close progress dialog to follow the request's refreshing flag.
         /// </summary>
         private void AutoStore_OnIsRefreshingChanged(bool isRefreshing)
         {
