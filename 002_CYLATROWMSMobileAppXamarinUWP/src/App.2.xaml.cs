@@ -176,7 +176,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
                 _mediaElement.Stop();
             }
 
-            var speechSynthesizer = new SpeechSynthesizer { Voice = _voice };
+            using var speechSynthesizer = new SpeechSynthesizer { Voice = _voice };
 
             // The text fills the cardinal say-as element, so digits are read as a whole number in
             // the current culture's language.

@@ -93,37 +93,46 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
         }
 
         /// <summary>
-        /// A share always ends with ReportCompleted, including when no file was shared or the first
-        /// item is a folder. Only the first storage item is read, and it is read as text.
+        /// A share always ends with ReportCompleted, including when no file was shared, the first
+        /// item is a folder or it can't be read. Only the first storage item is read, and it is
+        /// read as text.
         /// </summary>
         protected override async void OnShareTargetActivated(ShareTargetActivatedEventArgs args)
         {
             var shareOperation = args.ShareOperation;
             shareOperation.ReportStarted();
 
-            if (shareOperation.Data.Contains(StandardDataFormats.StorageItems))
+            try
             {
-                var storageItems = await shareOperation.Data.GetStorageItemsAsync();
-                if (storageItems.Count > 0)
+                if (shareOperation.Data.Contains(StandardDataFormats.StorageItems))
                 {
-                    var storageFile = storageItems[0] as StorageFile;
-                    if (storageFile != null)
+                    var storageItems = await shareOperation.Data.GetStorageItemsAsync();
+                    if (storageItems.Count > 0)
                     {
-                        var content = await FileIO.ReadTextAsync(storageFile);
+                        var storageFile = storageItems[0] as StorageFile;
+                        if (storageFile != null)
+                        {
+                            var content = await FileIO.ReadTextAsync(storageFile);
 
-                        // Reception is moved onto the main view's dispatcher, since share
-                        // activation may run on another thread. If no main view has been activated
-                        // yet, the content is silently dropped.
-                        _mainViewCoreWindow?.Dispatcher
-                                           ?.RunAsync(CoreDispatcherPriority.Normal,
-                                                     () =>
-                                                         ServiceProvider.Instance
-                                                                        .GetInstanceOrNull<IShareService>()
-                                                                        ?.ReceiveSharedContent(storageFile.Name, content))
-                                           .AsTask()
-                                           .FireAndForget();
+                            // Reception is moved onto the main view's dispatcher, since share
+                            // activation may run on another thread. If no main view has been activated
+                            // yet, the content is silently dropped.
+                            _mainViewCoreWindow?.Dispatcher
+                                               ?.RunAsync(CoreDispatcherPriority.Normal,
+                                                         () =>
+                                                             ServiceProvider.Instance
+                                                                            .GetInstanceOrNull<IShareService>()
+                                                                            ?.ReceiveSharedContent(storageFile.Name, content))
+                                               .AsTask()
+                                               .FireAndForget();
+                        }
                     }
                 }
+            }
+            catch (Exception exception)
+            {
+                // A file that is no text, for example, can't be read; the share still completes.
+                ServiceProvider.Instance.GetInstanceOrNull<ILogger>()?.Log(exception, "{0}.{1}", nameof(App), nameof(OnShareTargetActivated));
             }
 
             shareOperation.ReportCompleted();
@@ -240,8 +249,8 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
         } 
         
         /// <summary>
-        /// Shared by the AppDomain and TaskScheduler events; the inner exception is only taken out
-        /// for unobserved task exceptions.
+        /// Shared by the AppDomain and TaskScheduler events; the exception is taken out of either
+        /// event's arguments.
         /// </summary>
         private void HandleException(object sender, EventArgs e)
         {
@@ -253,7 +262,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
             else
             {
                 ServiceProvider.Instance.GetInstanceOrNull<ILogger>()
-                               ?.Log($"{nameof(App)}.{nameof(HandleException)}: {e}");
+                               ?.Log($"{nameof(App)}.{nameof(HandleException)}: {e} {(e as System.UnhandledExceptionEventArgs)?.ExceptionObject}");
             }
         }
 

@@ -7,6 +7,7 @@ using CYLATRO.WMS.MobileApp.Core;
 using Windows.ApplicationModel;
 using Windows.Media.Core;
 using Windows.Storage;
+using Windows.Storage.Streams;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Media;
 using Xamarin.Forms;
@@ -18,6 +19,11 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
         private readonly CYLATRO.MobileApp.Shared.Core.Logging.ILogger _logger;
 
         private MediaElement _mediaElement;
+
+        /// <summary>
+        /// The stream the MediaElement plays from; disposed once the next sound's stream replaces it.
+        /// </summary>
+        private IRandomAccessStream _stream;
 
         private readonly Dictionary<SoundPlaySound, string> _files = new Dictionary<SoundPlaySound, string>();
 
@@ -61,7 +67,10 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
                 StorageFolder folder = await installDir.GetFolderAsync("sounds");
                 StorageFile file = await folder.GetFileAsync(path);
 
-                _mediaElement.SetSource(await file.OpenAsync(FileAccessMode.Read), file.ContentType);
+                var stream = await file.OpenAsync(FileAccessMode.Read);
+                _mediaElement.SetSource(stream, file.ContentType);
+                _stream?.Dispose();
+                _stream = stream;
                 _mediaElement.Play();
             }
             catch (Exception exception)

@@ -104,7 +104,15 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
           var socket = new StreamSocket();
           // You can only connect to paired device
           const string rfcommId = "{00001101-0000-1000-8000-00805f9b34fb}";
-          await socket.ConnectAsync(bluetoothDevice.HostName, rfcommId).AsTask(CancellationToken.Token);
+          try
+          {
+            await socket.ConnectAsync(bluetoothDevice.HostName, rfcommId).AsTask(CancellationToken.Token);
+          }
+          catch
+          {
+            socket.Dispose();
+            throw;
+          }
 
           _dataReader = new DataReader(socket.InputStream)
           {
@@ -151,12 +159,18 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
           }
 
           // With Partial, LoadAsync returns as soon as any bytes arrive, up to 100, so short scans
-          // are not held back. A zero result just loops.
+          // are not held back. A zero result means the remote device closed the connection.
           var bytesRead = await _dataReader.LoadAsync(100).AsTask(CancellationToken.Token);
 
           // Cancellation can arrive during the load, so check again before dispatching.
           if (CancellationToken.IsCancellationRequested)
           {
+            break;
+          }
+
+          if (bytesRead == 0)
+          {
+            Disconnect();
             break;
           }
 
@@ -182,7 +196,10 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
 
     private void HandleInput(string input)
     {
-      _inputBuffer.Append(input);
+      lock (_inputBuffer)
+      {
+        _inputBuffer.Append(input);
+      }
 
       if (StringEndsWithFinalizationCharacter(input))
       {
@@ -199,12 +216,16 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
 
     private void DispatchInputBuffer()
     {
-      // The delayed flush can run after a finalized dispatch has already emptied the buffer.
-      if (_inputBuffer.Length > 0)
+      // The delayed flush can run after a finalized dispatch has already emptied the buffer, and
+      // on another thread than the read loop, so the buffer is only touched under its lock.
+      lock (_inputBuffer)
       {
-        var result = _inputBuffer.ToString();
-        _inputBuffer.Clear();
-        EventHandler.HandleInput(result);
+        if (_inputBuffer.Length > 0)
+        {
+          var result = _inputBuffer.ToString();
+          _inputBuffer.Clear();
+          EventHandler.HandleInput(result);
+        }
       }
     }
   }

@@ -45,6 +45,16 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
         protected virtual void Dispose(bool disposing)
         {
             _cancellationToken?.Dispose();
+            if (disposing)
+            {
+                _deviceWatcher.Added -= DeviceWatcher_Added;
+                _deviceWatcher.Removed -= DeviceWatcher_Removed;
+                _deviceWatcher.EnumerationCompleted -= DeviceWatcher_EnumerationCompleted;
+                if (_deviceWatcher.Status == DeviceWatcherStatus.Started || _deviceWatcher.Status == DeviceWatcherStatus.EnumerationCompleted)
+                {
+                    _deviceWatcher.Stop();
+                }
+            }
         }
 
         /// <summary>
