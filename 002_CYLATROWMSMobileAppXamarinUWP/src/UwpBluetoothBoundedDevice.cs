@@ -168,16 +168,15 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
             break;
           }
 
-          if (bytesRead == 0)
-          {
-            Disconnect();
-            break;
-          }
-
           if (bytesRead > 0)
           {
             var input = _dataReader.ReadString(bytesRead);
             HandleInput(input);
+          }
+          else
+          {
+            Disconnect();
+            break;
           }
         }
       }
