@@ -54,7 +54,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.AutoStore
         /// Set by UpdateState and cleared when its progress dialog is dismissed; it keeps port
         /// state refreshes that the user did not start from showing that dialog.
         /// </summary>
-        private bool _isManuelRefresh;
+        private bool _isManualRefresh;
         private string _requestBinButtonText;
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.AutoStore
         /// </summary>
         private void UpdateState()
         {            
-            this._isManuelRefresh = true;
+            this._isManualRefresh = true;
             this._autoStoreDomain.UpdateState();                                  
         }
 
@@ -278,12 +278,12 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.AutoStore
         {
             if (!isRefreshing && this.ProgressService.IsShowingProgress(UpdateStateProgressDialogId))
             {
-                this._isManuelRefresh = false;
+                this._isManualRefresh = false;
                 this.ProgressService.Dismiss(UpdateStateProgressDialogId);                
                 return;
             }
 
-            if (this._isManuelRefresh)
+            if (this._isManualRefresh)
             {
                 this.ProgressService.Show(UpdateStateProgressDialogId);
             }
@@ -328,14 +328,13 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.AutoStore
         /// </summary>
         private void UpdateValues()
         {
-            var currentState = this._autoStoreDomain;
-            var worker = currentState.CurrentProcess;
-            if (worker == null)
+            var currentProcess = this._autoStoreDomain.CurrentProcess;
+            if (currentProcess == null)
             {
                 return;
             }
 
-            var autoStoreState = currentState.AutoStoreState;
+            var autoStoreState = this._autoStoreDomain.AutoStoreState;
             var currentPortState = autoStoreState.PortState;
             // Example: port 3 with bin 1042 in its port state shows "3" and "1042"; with no bin
             // the localized empty text appears and BinModeValue stays empty.
@@ -348,12 +347,12 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.AutoStore
 
             // Closing needs both the process's permission and an actual bin at the port; the
             // evaluate variant copies this because it ends in the same close.
-            this.CloseBinCommand.Enabled = worker.CloseBinEnabled() && currentPortState?.Bin != null;
+            this.CloseBinCommand.Enabled = currentProcess.CloseBinEnabled() && currentPortState?.Bin != null;
             this.EvaluateAndCloseBinCommand.Enabled = this.CloseBinCommand.Enabled;
-            this.RequestBinCommand.Enabled = worker.RequestBinEnabled();
+            this.RequestBinCommand.Enabled = currentProcess.RequestBinEnabled();
             // Only the label changes when an empty bin may be requested; the command still runs
             // RequestBin.
-            this.RequestBinButtonText = worker.RequestEmptyBinEnabled() ? this.LocalizationProvider.Localize("AutoStore_State_RequestEmptyBinButton") : this.LocalizationProvider.Localize("AutoStore_State_RequestBinButton");
+            this.RequestBinButtonText = currentProcess.RequestEmptyBinEnabled() ? this.LocalizationProvider.Localize("AutoStore_State_RequestEmptyBinButton") : this.LocalizationProvider.Localize("AutoStore_State_RequestBinButton");
 
             // Stored for GetCurrentObjekt before the print command's enabled state is recomputed
             // from it.

@@ -22,11 +22,11 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.AutoStore
             }
             else
             {
-                var stepped = autoStoreState.ContentCapacitySteps;
-                var actualCapacity = capacity * stepped;
+                var steps = autoStoreState.ContentCapacitySteps;
+                var actualCapacity = capacity * steps;
                 // Example: capacity 0.75 with 4 steps gives 3.00, shown as "3/4"; the "#" format
                 // drops the decimals and rounds, so 1/3 times 3, which is 0.999..., is shown as 1.
-                this.Title = $"{actualCapacity:#}/{stepped}";
+                this.Title = $"{actualCapacity:#}/{steps}";
             }
 
             this.Capacity = capacity;

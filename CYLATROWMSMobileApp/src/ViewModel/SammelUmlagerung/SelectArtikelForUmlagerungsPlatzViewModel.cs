@@ -34,7 +34,7 @@ public class SelectArtikelForUmlagerungsPlatzViewModel : SelectArtikelFromLagerP
     {
         _sammelUmlagerung = sammelUmlagerung ?? throw new ArgumentNullException(nameof(sammelUmlagerung));
 
-        ((IGetAllArtikelAufWarenLagerPlatzServiceRequest)getAllArtikelAufWarenLagerPlatzByKeywordServiceRequest).PlatzId = sammelUmlagerung?.QuellLagerPlatz?.Key ?? 0;
+        getAllArtikelAufWarenLagerPlatzByKeywordServiceRequest.PlatzId = sammelUmlagerung?.QuellLagerPlatz?.Key ?? 0;
         getAllArtikelAufWarenLagerPlatzServiceRequest.PlatzId = sammelUmlagerung?.QuellLagerPlatz?.Key ?? 0;
         // The MHD license check is switched off for article entry on this screen.
         ArtikelEingabe.DoCheckForMhdLizenz = false;
