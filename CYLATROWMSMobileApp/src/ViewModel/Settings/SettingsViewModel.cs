@@ -281,13 +281,13 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Settings
 
         /// <summary>
         /// Reads the core version again instead of reusing the alert message, copies it and then
-        /// broadcasts a localized confirmation with the default TextBroadcastType.
+        /// broadcasts a localized confirmation as TextBroadcastType.Info.
         /// </summary>
         private void CopyVersionToClipboard()
         {
             var coreVersion = _applicationInfo.GetCoreLibraryVersion();
             _applicationInfo.CopyToClipboard(coreVersion);
-            TextBroadcastService.Broadcast(default(TextBroadcastType),
+            TextBroadcastService.Broadcast(TextBroadcastType.Info,
                 LocalizationProvider.Localize("Settings_CoreVersionToClipboard"), " ");
         }
 
@@ -299,7 +299,7 @@ namespace CYLATRO.WMS.MobileApp.ViewModel.Settings
         {
             var deviceId = _applicationInfo.GetDeviceIdentifier();
             _applicationInfo.CopyToClipboard(deviceId);
-            TextBroadcastService.Broadcast(default(TextBroadcastType),
+            TextBroadcastService.Broadcast(TextBroadcastType.Info,
                 LocalizationProvider.Localize("Settings_DeviceIdToClipboard"), " ");
         }
 

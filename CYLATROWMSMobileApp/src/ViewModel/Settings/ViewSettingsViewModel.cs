@@ -21,7 +21,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 namespace CYLATRO.WMS.MobileApp.ViewModel.Settings;
 
@@ -295,8 +294,7 @@ public class ViewSettingsViewModel : PageViewModel
         for (int i = 0; i < IdentifierItemsViewModelList.Count; i++)
         {
             ArtikelSpeicherTypeViewModel artikelSpeicherTypeViewModel = IdentifierItemsViewModelList[i];
-            ArtikelSpeicherType artikelSpeicherType = artikelSpeicherTypeViewModel.EnumValue;
-            SettingsData.SetPickHandleSortNumber(artikelSpeicherType, i);
+            SettingsData.SetPickHandleSortNumber(artikelSpeicherTypeViewModel.EnumValue, i);
             artikelSpeicherTypeViewModel.SpeicherIndex = i < numberOfIdentifiers ? i + 1 : 0;
         }
     }
@@ -328,9 +326,9 @@ public class ViewSettingsViewModel : PageViewModel
             // Move takes the dragged item out of its position and inserts it at the target's
             // position, shifting the items in between: dragging A over C in [A, B, C] calls
             // Move(0, 2) and gives [B, C, A].
-            int index = QuickButtonItems.IndexOf(ItemBeingDragged);
-            int oldindex = QuickButtonItems.IndexOf(dragTarget);
-            QuickButtonItems.Move(index, oldindex);
+            int oldIndex = QuickButtonItems.IndexOf(ItemBeingDragged);
+            int newIndex = QuickButtonItems.IndexOf(dragTarget);
+            QuickButtonItems.Move(oldIndex, newIndex);
         }
     }
 
