@@ -254,10 +254,10 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
         /// </summary>
         private void HandleException(object sender, EventArgs e)
         {
-            if (e is UnobservedTaskExceptionEventArgs task)
+            if (e is UnobservedTaskExceptionEventArgs taskExceptionArgs)
             {
                 ServiceProvider.Instance.GetInstanceOrNull<ILogger>()
-                               ?.Log($"{nameof(App)}.{nameof(HandleException)}: {e} {task.Exception}");
+                               ?.Log($"{nameof(App)}.{nameof(HandleException)}: {e} {taskExceptionArgs.Exception}");
             }
             else
             {

@@ -99,9 +99,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
             try
             {
                 var storageFile = await _logFileFolder.GetFileAsync(LogFileName);
-                var content = await FileIO.ReadTextAsync(storageFile);
-
-                return content;
+                return await FileIO.ReadTextAsync(storageFile);
             }
             catch (Exception exception)
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices.WindowsRuntime;
 using System.Threading.Tasks;
-using Windows.UI.Xaml;
 using Windows.UI.Xaml.Media.Imaging;
 using Xamarin.Forms.Platform.UWP;
 using Xam = Xamarin.Forms;
@@ -23,7 +22,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
                 // before rendering.
                 view.Layout(view.Bounds);
 
-                var uwpItem = (FrameworkElement)xamarinRenderer.ContainerElement;
+                var uwpItem = xamarinRenderer.ContainerElement;
 
                 var rtb = new RenderTargetBitmap();
                 await rtb.RenderAsync(uwpItem); 

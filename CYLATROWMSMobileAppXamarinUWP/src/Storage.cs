@@ -74,7 +74,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
         }
 
         /// <inheritdoc/>
-        public string LoadString(string key, string defaultValue = default)
+        public string LoadString(string key, string defaultValue = null)
         {
             if (!_dataContainer.Values.ContainsKey(key))
             {

@@ -102,14 +102,13 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
                 // colours of one still showing.
                 if (_toastPopup == null)
                 {
-					ToastPopup toastPopup = new ToastPopup
+					_toastPopup = new ToastPopup
 					{
 						BorderThickness = new Thickness(2),
 						IsHitTestVisible = false,
 						HorizontalContentAlignment = HorizontalAlignment.Center,
 						VerticalContentAlignment = VerticalAlignment.Center
 					};
-					_toastPopup = toastPopup;
                 }
 
                 _toastPopup.Text = text;

@@ -43,7 +43,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
       // Cancels any earlier connect or read loop on this device before starting a new one.
       CancelAndCreateToken();
 
-      await Task.Run(ConnectTaskAsync, CancellationToken.Token).ConfigureAwait(false);
+      await Task.Run(ConnectTaskAsync, CancellationTokenSource.Token).ConfigureAwait(false);
       // ConnectAsync completes only when the read loop ends, through cancellation or a read error.
       await WaitForInputTaskAsync();
     }
@@ -54,7 +54,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
       ConnectionState = DeviceConnectionState.Disconnecting;
       try
       {
-        CancellationToken?.Cancel();
+        CancellationTokenSource?.Cancel();
 
         _dataReader?.Dispose();
         _dataReader = null;
@@ -83,11 +83,11 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
 
         try
         {
-          var dia = DeviceAccessInformation.CreateFromId(DeviceDescription.Identifier);
+          var accessInformation = DeviceAccessInformation.CreateFromId(DeviceDescription.Identifier);
 
-          var daa = dia.CurrentStatus;
+          var accessStatus = accessInformation.CurrentStatus;
 
-          if (daa == DeviceAccessStatus.DeniedByUser)
+          if (accessStatus == DeviceAccessStatus.DeniedByUser)
           {
             throw new ArgumentException($"This app does not have access to connect to {DeviceDescription.Name}. Please grant access in Settings > Privacy > Other Devices.");
           }
@@ -98,7 +98,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
 
           if (bluetoothDevice == null)
           {
-            throw new ArgumentException($"Bluetooth Device returned null for {DeviceDescription.Name}. Access Status = {daa}.");
+            throw new ArgumentException($"Bluetooth Device returned null for {DeviceDescription.Name}. Access Status = {accessStatus}.");
           }
 
           var socket = new StreamSocket();
@@ -106,7 +106,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
           const string rfcommId = "{00001101-0000-1000-8000-00805f9b34fb}";
           try
           {
-            await socket.ConnectAsync(bluetoothDevice.HostName, rfcommId).AsTask(CancellationToken.Token);
+            await socket.ConnectAsync(bluetoothDevice.HostName, rfcommId).AsTask(CancellationTokenSource.Token);
           }
           catch
           {
@@ -153,17 +153,17 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
       {
         while (true)
         {
-          if (CancellationToken.IsCancellationRequested)
+          if (CancellationTokenSource.IsCancellationRequested)
           {
             break;
           }
 
           // With Partial, LoadAsync returns as soon as any bytes arrive, up to 100, so short scans
           // are not held back. A zero result means the remote device closed the connection.
-          var bytesRead = await _dataReader.LoadAsync(100).AsTask(CancellationToken.Token);
+          var bytesRead = await _dataReader.LoadAsync(100).AsTask(CancellationTokenSource.Token);
 
           // Cancellation can arrive during the load, so check again before dispatching.
-          if (CancellationToken.IsCancellationRequested)
+          if (CancellationTokenSource.IsCancellationRequested)
           {
             break;
           }

@@ -22,7 +22,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
         private readonly IBluetoothService _bluetoothService;
         private readonly ILogger _logger;
         private readonly DeviceWatcher _deviceWatcher;
-        private CancellationTokenSource _cancellationToken;
+        private CancellationTokenSource _cancellationTokenSource;
 
         public UwpBluetoothService(IBluetoothService bluetoothService, ILogger logger)
         {
@@ -44,7 +44,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
 
         protected virtual void Dispose(bool disposing)
         {
-            _cancellationToken?.Dispose();
+            _cancellationTokenSource?.Dispose();
             if (disposing)
             {
                 _deviceWatcher.Added -= DeviceWatcher_Added;
@@ -63,10 +63,10 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
         /// </summary>
         private void InitBluetooth()
         {
-            _cancellationToken = new CancellationTokenSource();
+            _cancellationTokenSource = new CancellationTokenSource();
             // The token only prevents a task that has not started yet; once running, the update
             // checks no cancellation.
-            Task.Run(UpdateAvailabilityTaskAsync, _cancellationToken.Token).FireAndForget(_logger);
+            Task.Run(UpdateAvailabilityTaskAsync, _cancellationTokenSource.Token).FireAndForget(_logger);
         }
 
         private async Task UpdateAvailabilityTaskAsync()
@@ -76,7 +76,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
                 // No Bluetooth radio maps to NotAvailable, while a present but switched-off radio
                 // maps to Disabled.
                 var radio = (await Radio.GetRadiosAsync()).FirstOrDefault(radio => radio.Kind == RadioKind.Bluetooth);
-                if ((radio) is null)
+                if (radio is null)
                 {
                     _bluetoothService.BluetoothState = ServiceBluetoothState.NotAvailable;
                 }
@@ -141,7 +141,7 @@ namespace CYLATRO.WMS.MobileApp.Xamarin.UWP
         {
             // Only a pending availability update is cancelled; the radio StateChanged subscription
             // stays active.
-            _cancellationToken?.Cancel();
+            _cancellationTokenSource?.Cancel();
             _deviceWatcher.Stop();
         }
 

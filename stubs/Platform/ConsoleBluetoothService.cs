@@ -94,7 +94,7 @@ namespace CYLATRO.WMS.MobileApp.Platform
             ConnectionState = DeviceConnectionState.Connecting;
             try
             {
-                await Task.Delay(10, CancellationToken.Token).ConfigureAwait(false);
+                await Task.Delay(10, CancellationTokenSource.Token).ConfigureAwait(false);
                 if (ConnectFailure != null)
                 {
                     throw new IOException(ConnectFailure);
@@ -116,7 +116,7 @@ namespace CYLATRO.WMS.MobileApp.Platform
         public override void Disconnect()
         {
             ConnectionState = DeviceConnectionState.Disconnecting;
-            CancellationToken?.Cancel();
+            CancellationTokenSource?.Cancel();
             _inputBuffer.Clear();
             ConnectionState = DeviceConnectionState.Disconnected;
         }

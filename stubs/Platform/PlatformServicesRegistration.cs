@@ -112,7 +112,7 @@ namespace CYLATRO.WMS.MobileApp.Platform
 
         public int LoadInt(string key, int defaultValue = 0) => _values.TryGetValue(key, out var v) ? int.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
 
-        public string LoadString(string key, string defaultValue = default) => _values.TryGetValue(key, out var v) ? v : defaultValue ?? string.Empty;
+        public string LoadString(string key, string defaultValue = null) => _values.TryGetValue(key, out var v) ? v : defaultValue ?? string.Empty;
 
         public TInstanceType LoadObject<TInstanceType>(string key) where TInstanceType : class
             => _values.TryGetValue(key, out var v) && !string.IsNullOrEmpty(v) ? JsonConvert.DeserializeObject<TInstanceType>(v) : null;

@@ -25,7 +25,7 @@ namespace CYLATRO.WMS.MobileApp.Service
 
         int LoadInt(string key, int defaultValue = 0);
 
-        string LoadString(string key, string defaultValue = default);
+        string LoadString(string key, string defaultValue = null);
 
         TInstanceType LoadObject<TInstanceType>(string key) where TInstanceType : class;
 

@@ -68,7 +68,7 @@ namespace CYLATRO.MobileApp.Shared.Core.Model
 
         protected IBluetoothBoundedDeviceEventHandler EventHandler { get; }
 
-        protected CancellationTokenSource CancellationToken { get; private set; }
+        protected CancellationTokenSource CancellationTokenSource { get; private set; }
 
         public abstract Task ConnectAsync();
 
@@ -84,9 +84,9 @@ namespace CYLATRO.MobileApp.Shared.Core.Model
 
         protected void CancelAndCreateToken()
         {
-            CancellationToken?.Cancel();
-            CancellationToken?.Dispose();
-            CancellationToken = new CancellationTokenSource();
+            CancellationTokenSource?.Cancel();
+            CancellationTokenSource?.Dispose();
+            CancellationTokenSource = new CancellationTokenSource();
         }
 
         public void Dispose()
@@ -99,9 +99,9 @@ namespace CYLATRO.MobileApp.Shared.Core.Model
         {
             if (disposing)
             {
-                CancellationToken?.Cancel();
-                CancellationToken?.Dispose();
-                CancellationToken = null;
+                CancellationTokenSource?.Cancel();
+                CancellationTokenSource?.Dispose();
+                CancellationTokenSource = null;
             }
         }
     }
