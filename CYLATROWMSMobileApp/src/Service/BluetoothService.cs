@@ -117,8 +117,8 @@ namespace CYLATRO.WMS.MobileApp.Service
 
             // Only devices in the Disconnected state are counted, so devices in any other state
             // are never candidates.
-            var numberOfDevices = BoundedDeviceList.Count(d => d.ConnectionState == BluetoothBoundedDevice.DeviceConnectionState.Disconnected);
-            if (numberOfDevices < 1)
+            var numberOfDisconnectedDevices = BoundedDeviceList.Count(d => d.ConnectionState == BluetoothBoundedDevice.DeviceConnectionState.Disconnected);
+            if (numberOfDisconnectedDevices < 1)
             {
                 //no bounded devices
                 return;
@@ -137,7 +137,7 @@ namespace CYLATRO.WMS.MobileApp.Service
             if (deviceToConnect is null)
             {
                 //if only one device is bounded -> connect this device
-                if (numberOfDevices == 1)
+                if (numberOfDisconnectedDevices == 1)
                 {
                     // The count was exactly one, so this finds the single disconnected device.
                     deviceToConnect = BoundedDeviceList.FirstOrDefault(d => d.ConnectionState == BluetoothBoundedDevice.DeviceConnectionState.Disconnected);

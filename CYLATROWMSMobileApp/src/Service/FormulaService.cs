@@ -36,8 +36,7 @@ namespace CYLATRO.WMS.MobileApp.Service
             foreach (var groundValue in groundValues)
             {
                 var variableName = GroundPrefix + groundValue.Name;
-                var groundValueDecimal = Convert.ToDouble(groundValue.GroundValue);
-                var variable = new Argument(variableName, groundValueDecimal);
+                var variable = new Argument(variableName, Convert.ToDouble(groundValue.GroundValue));
                 expression.addDefinitions(variable);
             }
 
@@ -77,11 +76,11 @@ namespace CYLATRO.WMS.MobileApp.Service
             // Stock values are projected into ground-value objects so the same core calculation
             // can be used.
             return Calculate(bestand.StockFormula, bestand.MeasurementUnits, bestand.MeasurementUnitKey,
-                bestand.StockValues.Select(vm => new ArtikelSubsetGroundValue
+                bestand.StockValues.Select(stockValue => new ArtikelSubsetGroundValue
                 {
-                    DimensionKey = vm.DimensionKey,
-                    Name = vm.Name,
-                    GroundValue = vm.GroundValue
+                    DimensionKey = stockValue.DimensionKey,
+                    Name = stockValue.Name,
+                    GroundValue = stockValue.GroundValue
                 }).ToList(), inputValues);
         }
 

@@ -95,13 +95,12 @@ namespace CYLATRO.WMS.MobileApp.Service
                 return;
             }
 
-            var applicationInfo = _applicationInfo;
-            var windowSize = applicationInfo.WindowSize;
+            var windowSize = _applicationInfo.WindowSize;
 
             // Example: a 360 x 640 window at density 3 requests at most 1080 x 1920 pixels. The
             // int cast drops fractions.
-            int maxWidth = (int)(windowSize.Width * applicationInfo.ScreenDensity);
-            int maxHeight = (int)(windowSize.Height * applicationInfo.ScreenDensity);
+            int maxWidth = (int)(windowSize.Width * _applicationInfo.ScreenDensity);
+            int maxHeight = (int)(windowSize.Height * _applicationInfo.ScreenDensity);
 
             try
             {

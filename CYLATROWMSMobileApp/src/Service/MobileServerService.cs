@@ -44,16 +44,10 @@ namespace CYLATRO.WMS.MobileApp.Service
         {
             if (IsUrlFake(url))
             {
-                return await DelayedTaskAsync(cancellationToken, () =>
+                return await DelayedTaskAsync(cancellationToken, () => new MobileServer
                 {
-                    var mobileServer = new MobileServer
-                    {
-                        Url = url,
-                        Version = ServiceProvider.GetInstanceOrNull<IApplicationInfo>()?.GetTechnicalVersion(),
-                    };
-
-                    return mobileServer;
-
+                    Url = url,
+                    Version = ServiceProvider.GetInstanceOrNull<IApplicationInfo>()?.GetTechnicalVersion(),
                 }).ConfigureAwait(false);
             }
 
@@ -71,16 +65,13 @@ namespace CYLATRO.WMS.MobileApp.Service
                     // thumbprint and serial number set below.
                     var hash = MobileServerDomain.BuildCertHash("FakeThumbprint", "FakeSerNo");
 
-                    var certificateInfo = new CertificateInfo
+                    return new CertificateInfo
                     {
                         FullAuthCode = authCodePrefix + "56",
                         SerialNumber = "FakeSerNo",
                         Thumbprint = "FakeThumbprint",
                         Hash = hash
                     };
-
-                    return certificateInfo;
-
                 }).ConfigureAwait(false);
             }
 
@@ -92,15 +83,10 @@ namespace CYLATRO.WMS.MobileApp.Service
                 return null;
             }
 
-            var certificateInfoJson = JsonConvert.DeserializeObject<MobileCertificateInfoDto>(json);
+            var certificateInfoDto = JsonConvert.DeserializeObject<MobileCertificateInfoDto>(json);
 
             // The mapping runs on the thread pool, and the token is passed to Task.Run.
-            return await Task.Run(() =>
-            {
-                var certificateinfoModel = DataMapper.Map<CertificateInfo>(certificateInfoJson);
-
-                return certificateinfoModel;
-            }, cancellationToken).ConfigureAwait(false);
+            return await Task.Run(() => DataMapper.Map<CertificateInfo>(certificateInfoDto), cancellationToken).ConfigureAwait(false);
         }
     }
 }

@@ -139,8 +139,7 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
 				throw new ForbiddenContentException("Forbidden");
 			}
 
-			var index = responseData.Index;
-			throw new ForbiddenContentException(_localizationProvider.LocalizeServerWithDefault(index, responseData.Description))
+			throw new ForbiddenContentException(_localizationProvider.LocalizeServerWithDefault(responseData.Index, responseData.Description))
 			{
 				Content = responseData.Content,
 				Index = responseData.Index
@@ -156,9 +155,9 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
 		protected override void HandleBadRequestResponse(HttpResponseMessage responseMessage, string responseContent)
 		{
 			var errorMessage = GetResponseHeaderValue(responseMessage, "ErrorMessage");
-			if (responseMessage.Headers.TryGetValues("ServerVersion", out var serverVersion))
+			if (responseMessage.Headers.TryGetValues("ServerVersion", out var serverVersions))
 			{
-				_settingsData.SetCurrentMobileServerVersion(serverVersion.FirstOrDefault());
+				_settingsData.SetCurrentMobileServerVersion(serverVersions.FirstOrDefault());
 			}
 			if (!string.IsNullOrEmpty(errorMessage))
 			{
@@ -171,7 +170,7 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
 
 			base.HandleBadRequestResponse(responseMessage, responseContent);
 		}
-        #region [IHttpClient]
+        #region [IHttpRestClient]
 
         public async Task<MobileServer> TestIpAsync(CancellationToken cancellationToken, string ipAddress)
 		{
@@ -190,9 +189,9 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
 				Url = reqParams.RequestUrl
 			};
 
-			if (requestResult.Message.Headers.TryGetValues("ServerVersion", out var serverVersion))
+			if (requestResult.Message.Headers.TryGetValues("ServerVersion", out var serverVersions))
 			{
-				serverInfo.Version = serverVersion.FirstOrDefault();
+				serverInfo.Version = serverVersions.FirstOrDefault();
 			}
 
 			return serverInfo;
@@ -326,22 +325,22 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
 
 		private string[] GetResponseHeaderValues(HttpResponseMessage responseMessage, string key)
 		{
-			if (!(responseMessage.Headers?.TryGetValues(key, out var errorMessages) ?? false) || errorMessages == null)
+			if (!(responseMessage.Headers?.TryGetValues(key, out var values) ?? false) || values == null)
 			{
 				return new string[0];
 			}
 
-			return errorMessages.SelectMany(v => v.Split(',').Select(i => i.Trim())).ToArray();
+			return values.SelectMany(v => v.Split(',').Select(i => i.Trim())).ToArray();
 		}
 
 		private string GetResponseHeaderValue(HttpResponseMessage responseMessage, string key)
 		{
-			if (!(responseMessage.Headers?.TryGetValues(key, out var errorMessages) ?? false) || errorMessages == null)
+			if (!(responseMessage.Headers?.TryGetValues(key, out var values) ?? false) || values == null)
 			{
 				return null;
 			}
 
-			return errorMessages.FirstOrDefault();
+			return values.FirstOrDefault();
 		}
 
 		private void ReadNewTokenFromResponseMessageHeaders(HttpResponseHeaders headers)
@@ -404,8 +403,7 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
 			_settingsData.SetCurrentMobileServerLastLoginUserName(loginName);
 			ReadServerVersionFromResponseMessageHeaders(response?.Message?.Headers);
 
-			var accessInformationFromServer = sessionInfo;
-			return accessInformationFromServer;
+			return sessionInfo;
 		}
         #endregion
     }

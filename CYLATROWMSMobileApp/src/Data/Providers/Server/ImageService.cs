@@ -65,14 +65,12 @@ namespace CYLATRO.WMS.MobileApp.Data.Providers.Server
                 path += $"?maxWidth={maxWidth}&maxHeight={maxHeight}";
             }
 
-            var postMessage = await PostObjectAsync<FileImage, MobileFileImageDto, Model.Image.Image, MobileImageDto>(
+            return await PostObjectAsync<FileImage, MobileFileImageDto, Model.Image.Image, MobileImageDto>(
                 cancellationToken,
                 path,
                 image,
                 identifier,
                 true);
-
-			return postMessage;
 		}
     }
 }
