@@ -110,7 +110,7 @@ namespace CYLATRO.WMS.MobileServer
             {
                 var body = (await JsonDocument.ParseAsync(context.Request.Body)).RootElement;
                 var objekt = body.GetProperty("ObjektKey");
-                state.PrintJobs.Enqueue((body.GetProperty("VorlageKey").GetInt32(), objekt.ValueKind == JsonValueKind.Number ? objekt.GetInt32() : (int?)null));
+                state.PrintJobs.Enqueue((body.GetProperty("VorlageKey").GetInt32(), objekt.ValueKind == JsonValueKind.Number ? objekt.GetInt32() : null));
                 return Results.Ok();
             });
         }

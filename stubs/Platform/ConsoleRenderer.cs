@@ -8,7 +8,6 @@
 namespace CYLATRO.WMS.MobileApp.Platform
 {
     using System;
-    using System.Collections;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
@@ -194,7 +193,7 @@ namespace CYLATRO.WMS.MobileApp.Platform
 
         private void PrintList(ListView listView)
         {
-            var items = (listView.ItemsSource as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
+            var items = listView.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
             for (var i = 0; i < items.Count; i++)
             {
                 var item = items[i];

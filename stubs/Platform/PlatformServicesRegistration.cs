@@ -183,7 +183,7 @@ namespace CYLATRO.WMS.MobileApp.Platform
     /// Stands in for the head's application info: a phone-sized window (until the app's main page
     /// is laid out at another size), the machine's name as the device, and a clipboard held in memory.
     /// </summary>
-    public class ConsoleApplicationInfo : CYLATRO.MobileApp.Shared.Xamarin.XamarinApplicationInfo
+    public class ConsoleApplicationInfo : XamarinApplicationInfo
     {
         public ConsoleApplicationInfo()
         {

@@ -9,8 +9,6 @@ namespace CYLATROWMSMobileApp.Tests
     using CYLATRO.WMS.MobileApp.Service;
     using CYLATRO.WMS.MobileApp.ViewModel.AutoStore;
     using CYLATRO.WMS.MobileApp.ViewModel.Start;
-    using Xamarin.Forms;
-    using Xamarin.Forms.Internals;
     using Xunit;
 
     [Collection("App")]

@@ -10,7 +10,6 @@ namespace CYLATROWMSMobileApp.Tests
     using CYLATRO.WMS.MobileApp.ViewModel.Base;
     using CYLATRO.WMS.MobileApp.ViewModel.Start;
     using CYLATRO.WMS.MobileServer;
-    using Microsoft.AspNetCore.Builder;
     using Xamarin.Forms;
     using Xamarin.Forms.Internals;
 
